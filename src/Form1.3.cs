@@ -1,0 +1,322 @@
+using System.Data.SQLite;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Media;
+
+namespace VelvoBex
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Ranges here are scaled to pixels as range * Width / 2 / dRange, so dRange maps to the
+        /// map's half-width and must not be zero.
+        /// </summary>
+        private BTDInfoStruct btdConfiguration;
+
+        /// <summary>
+        /// Each array holds 11 points with the first point repeated at the end, so the outline
+        /// closes back where it started.
+        /// </summary>
+        private Point[] swVicin;
+        private Point[] nVicin;
+        private Point[] sVicin;
+        private Point[] wDist;
+        private Point[] eDist;
+        private Point[] neDist;
+        private Point[] nwDist;
+        private Point[] seDist;
+        private Point[] swDist;
+        private PictureBox flashMapBox;
+
+
+        /// <summary>
+        /// Builds the south-west near-zone outline. It runs along the vRange arc from 67.5 down to
+        /// 22.5, then back up the ohRange arc from 22.5 to 56.25, and closes at the ohRange point
+        /// at 67.5.
+        /// </summary>
+        private void Calc_SW_Region()
+        {
+            // Every region uses Width / 2 for both x and y of the centre, so the map is treated as
+            // square and Height is never read. Adding the Calc_Opp term moves the point down the
+            // screen, which is south, because Windows Forms y grows downward.
+            Point ohInnerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            // Worked example: with Width 400, dRange 100 and vRange 50, the radius is 50 * 400 / 2
+            // / 100 = 100 px. The multiplication comes before the divisions, so less is lost if
+            // the ranges are integers.
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
+
+            // Element order is the drawing order: outer arc first, then the inner arc in reverse.
+            // Reordering the elements would make the outline cross itself.
+            swVicin = new Point[11] { ohInnerAngle, innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, ohInnerAngle };
+        }
+
+        /// <summary>
+        /// Builds the north near-zone outline. It covers 67.5 to 67.5 through due north on the
+        /// vRange arc, then returns through due north on the ohRange arc.
+        /// </summary>
+        private void Calc_N_Region()
+        {
+            // Subtracting the Calc_Opp term places the point above the centre, which is north.
+            Point ohInnerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            // The due-north point is built directly as the centre x minus the radius in y, rather
+            // than from an angle.
+            Point innerAngle50 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            // From here the points trace the ohRange arc right to left, so the outline returns to
+            // its starting point.
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            // Due north on the ohRange arc, built the same way as the vRange point above.
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+
+            nVicin = new Point[11] { ohInnerAngle, innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, ohInnerAngle };
+        }
+
+        /// <summary>
+        /// Builds the south near-zone outline. It mirrors the north region with every y offset
+        /// added instead of subtracted.
+        /// </summary>
+        private void Calc_S_Region()
+        {
+            // This first point matches the first point of the south-west near zone, so the two
+            // outlines share that corner.
+            Point ohInnerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            // Due south is built directly as the centre x plus the radius in y.
+            Point innerAngle50 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+
+            sVicin = new Point[11] { ohInnerAngle, innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, ohInnerAngle };
+        }
+
+        /// <summary>
+        /// Builds the west far-zone outline. The outer arc uses Width / 2 as its radius, so it sits
+        /// on the edge of the map. The inner arc uses the scaled vRange.
+        /// </summary>
+        private void Calc_W_D_Region()
+        {
+            // This vRange point at 22.5 above west is both the start and the end of the array.
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            // The outer points use the raw half-width without dividing by dRange, so they do not
+            // change with the configured ranges.
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 11.25),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 11.25));
+            // Due west on the outer arc is the left edge of the map at mid-height.
+            Point innerAngle25 = new Point(0, flashMapBox.Width / 2);
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 11.25),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 11.25));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
+            // Due west on the inner arc sits vRange pixels left of the centre.
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, flashMapBox.Width / 2);
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
+
+            wDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+        }
+
+        /// <summary>
+        /// Builds the east far-zone outline. It is the west outline mirrored left to right, with
+        /// each x offset added instead of subtracted.
+        /// </summary>
+        private void Calc_E_D_Region()
+        {
+            Point innerAngle = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 11.25),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 11.25));
+            // Due east on the outer arc is the right edge of the map at mid-height, x = Width.
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 + (flashMapBox.Width / 2), flashMapBox.Width / 2);
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 11.25),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 11.25));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, flashMapBox.Width / 2);
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
+
+            eDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+        }
+
+        /// <summary>
+        /// Builds the north-east far-zone outline. It steps from 67.5 to 22.5 in 11.25 steps on the
+        /// map-edge arc, then back on the vRange arc.
+        /// </summary>
+        private void Calc_NE_D_Region()
+        {
+            // The 67.5 and 22.5 edges are shared with the north and east zones, so those
+            // boundaries line up between regions.
+            Point innerAngle = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 56.25),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 56.25));
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 45),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 45));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 33.75),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 33.75));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
+
+            neDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+        }
+
+        /// <summary>
+        /// Builds the north-west far-zone outline. It is the north-east outline with each x offset
+        /// negated.
+        /// </summary>
+        private void Calc_NW_D_Region()
+        {
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 56.25),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 56.25));
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 45),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 45));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 33.75),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 33.75));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
+
+            nwDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+        }
+
+        /// <summary>
+        /// Builds the south-east far-zone outline. It is the north-east outline with each y offset
+        /// negated.
+        /// </summary>
+        private void Calc_SE_D_Region()
+        {
+            Point innerAngle = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 56.25),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 56.25));
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 45),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 45));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 33.75),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 33.75));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
+
+            seDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+        }
+
+        /// <summary>
+        /// Builds the south-west far-zone outline. Both offsets are negated relative to north-east:
+        /// x goes left and y goes down.
+        /// </summary>
+        private void Calc_SW_D_Region()
+        {
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 56.25),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 56.25));
+            Point innerAngle25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 45),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 45));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 33.75),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 33.75));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
+
+            // Only assigns swDist. The near south-west outline is held separately in swVicin.
+            swDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Threading;
+
+namespace VelvoBex
+{
+    public class SaveFile
+    {
+        public void Start_File_Handle(string data, string savePath)
+        {
+            // The write runs on a background thread, so it will not keep the process alive and may
+            // be cut short on exit.
+            var t = new Thread(() => Save_File(data, savePath));
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        private void Save_File(string data, string savePath)
+        {
+            string[] dataToSave = data.Split('%');
+            // Overwrites any existing file at savePath.
+            var writer = new StreamWriter(savePath);          
+            // The last piece after the final '%' is skipped. A trailing '%' leaves an empty
+            // element there; any text after the last '%' is dropped.
+            for(int i = 0; i<dataToSave.Length-1; i++) //Not sure why, but dataToSave.Length has an extra element.
+            {
+                writer.WriteLine(dataToSave[i]); 
+            }
+            writer.Flush();
+            writer.Close();
+        }
+
+        private static void SaveMessage(string s)
+        {
+            // Appends to a relative path, so the file lands in the current working directory.
+            var writer = new StreamWriter(@"saveFile.txt", true);
+            writer.WriteLine(s);
+            writer.Close();
+        }
+    }
+}
