@@ -8,28 +8,6 @@ namespace VelvoBex
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Ranges here are scaled to pixels as range * Width / 2 / dRange, so dRange maps to the
-        /// map's half-width and must not be zero.
-        /// </summary>
-        private BTDInfoStruct btdConfiguration;
-
-        /// <summary>
-        /// Each array holds 11 points with the first point repeated at the end, so the outline
-        /// closes back where it started.
-        /// </summary>
-        private Point[] swVicin;
-        private Point[] nVicin;
-        private Point[] sVicin;
-        private Point[] wDist;
-        private Point[] eDist;
-        private Point[] neDist;
-        private Point[] nwDist;
-        private Point[] seDist;
-        private Point[] swDist;
-        private PictureBox flashMapBox;
-
-
-        /// <summary>
         /// Builds the south-west near-zone outline. It runs along the vRange arc from 67.5 down to
         /// 22.5, then back up the ohRange arc from 22.5 to 56.25, and closes at the ohRange point
         /// at 67.5.

@@ -24,7 +24,7 @@ namespace VelvoBex
         TcpClient clientSocket;
         NetworkStream serverStream;
         Thread ctThread;                // listening socket thread
-        appStates appState;             // control state of the “server”, CONNECTING/RUNNING/STOPPING
+        appStates appState;             // control state of the “server”, CONNECTING/CONNECTED/DISCONNECTED/ERROR
         bool connectInit;
         bool disconnectInit;
         Queue<string> messageQ;
@@ -46,12 +46,6 @@ namespace VelvoBex
         SaveFile csvFileHandle = new SaveFile();
         delegate void byteSortDelegate(byte[] binStr);  // sort data received from server
         byteSortDelegate byteDel;
-        enum appStates
-        {
-            CONNECTING = 0,
-            RUNNING,
-            STOPPING
-        }
         int connectToggle;
 
         int warningToggle;
