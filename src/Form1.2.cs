@@ -490,5 +490,94 @@ namespace VelvoBex
                 
             seVicin = new Point[11] { center, center1, center2, center3, center4, center5, center6, center7, center8, center9, center10 };
         }
+
+        /// <summary>
+        /// Ages flashQ, then counts its flashes by band (up to ohRange overhead, up to vRange
+        /// vicinity, up to dRange distant) and sets dfRegions afresh: a flash with a bearing marks
+        /// its band's 45 degree sector (north is 337.5 to 22.5), a flash without one (999) adds
+        /// to its band's no-direction count. The map is redrawn when the counts change.
+        /// </summary>
+        private void Set_Display()
+        {
+            DateTime oldest = DateTime.Now.AddMinutes(-clientConfiguration.flashDisplayTime);
+            while (flashQ.Count > 0 && (flashQ.Count > clientConfiguration.maxFlashes || flashQ.Peek().flashTime < oldest))
+            {
+                flashQ.Dequeue();
+            }
+            int overheadFlashes = 0, vicinityFlashes = 0, distantFlashes = 0;
+            Init_DF_Regions();
+            foreach (FlashInfoStruct flash in flashQ)
+            {
+                bool noDirection = flash.flashDirection == 999;
+                int sector = (flash.flashDirection * 10 + 225) % 3600 / 450; // 0 north, clockwise
+                if (flash.flashDistance <= btdConfiguration.ohRange)
+                {
+                    overheadFlashes++;
+                    if (noDirection) dfRegions.ndOverhead++;
+                    else dfRegions.overhead = true;
+                }
+                else if (flash.flashDistance <= btdConfiguration.vRange)
+                {
+                    vicinityFlashes++;
+                    if (noDirection) dfRegions.ndVicinity++;
+                    else if (sector == 0) dfRegions.north = true;
+                    else if (sector == 1) dfRegions.northEast = true;
+                    else if (sector == 2) dfRegions.east = true;
+                    else if (sector == 3) dfRegions.southEast = true;
+                    else if (sector == 4) dfRegions.south = true;
+                    else if (sector == 5) dfRegions.southWest = true;
+                    else if (sector == 6) dfRegions.west = true;
+                    else dfRegions.northWest = true;
+                }
+                else if (flash.flashDistance <= btdConfiguration.dRange)
+                {
+                    distantFlashes++;
+                    if (noDirection) dfRegions.ndDistant++;
+                    else if (sector == 0) dfRegions.northD = true;
+                    else if (sector == 1) dfRegions.northEastD = true;
+                    else if (sector == 2) dfRegions.eastD = true;
+                    else if (sector == 3) dfRegions.southEastD = true;
+                    else if (sector == 4) dfRegions.southD = true;
+                    else if (sector == 5) dfRegions.southWestD = true;
+                    else if (sector == 6) dfRegions.westD = true;
+                    else dfRegions.northWestD = true;
+                }
+            }
+            if (overheadFlashes != overheadFlashesG || vicinityFlashes != vicinityFlashesG || distantFlashes != distantFlashesG)
+            {
+                flashMapBox.Invalidate();
+            }
+            overheadFlashesG = overheadFlashes;
+            vicinityFlashesG = vicinityFlashes;
+            distantFlashesG = distantFlashes;
+            if (btdConfiguration.connected)
+            {
+                overheadCount.Text = overheadFlashes.ToString();
+                vicinityCount.Text = vicinityFlashes.ToString();
+                distantCount.Text = distantFlashes.ToString();
+                overheadCount.BackColor = overheadFlashes > 0 ? Color.Red : SystemColors.Control;
+                vicinityCount.BackColor = vicinityFlashes > 0 ? Color.Yellow : SystemColors.Control;
+                distantCount.BackColor = distantFlashes > 0 ? Color.Yellow : SystemColors.Control;
+            }
+            north.Checked = dfRegions.north;
+            neast.Checked = dfRegions.northEast;
+            east.Checked = dfRegions.east;
+            seast.Checked = dfRegions.southEast;
+            south.Checked = dfRegions.south;
+            swest.Checked = dfRegions.southWest;
+            west.Checked = dfRegions.west;
+            nwest.Checked = dfRegions.northWest;
+            dnorth.Checked = dfRegions.northD;
+            dneast.Checked = dfRegions.northEastD;
+            deast.Checked = dfRegions.eastD;
+            dseast.Checked = dfRegions.southEastD;
+            dsouth.Checked = dfRegions.southD;
+            dswest.Checked = dfRegions.southWestD;
+            dwest.Checked = dfRegions.westD;
+            dnwest.Checked = dfRegions.northWestD;
+            noDirOverhead.Text = dfRegions.ndOverhead.ToString();
+            noDirVicinity.Text = dfRegions.ndVicinity.ToString();
+            noDirDistant.Text = dfRegions.ndDistant.ToString();
+        }
     }
 }

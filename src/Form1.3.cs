@@ -1,3 +1,4 @@
+using System;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Drawing;
@@ -295,6 +296,136 @@ namespace VelvoBex
             // Only assigns swDist. The near south-west outline is held separately in swVicin.
             swDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
 
+        }
+
+        /// <summary>
+        /// Builds the north far-zone outline, between the vRange arc and the map edge from 67.5
+        /// on the west side through due north to 67.5 on the east side.
+        /// </summary>
+        private void Calc_N_D_Region()
+        {
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 78.75));
+            // Due north on the outer arc is the top edge of the map at mid-width.
+            Point innerAngle25 = new Point(flashMapBox.Width / 2, 0);
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 78.75));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+
+            nDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+        }
+
+        /// <summary>
+        /// Builds the south far-zone outline. It mirrors the north far zone with every y offset
+        /// added instead of subtracted.
+        /// </summary>
+        private void Calc_S_D_Region()
+        {
+            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 78.75));
+            // Due south on the outer arc is the bottom edge of the map at mid-width.
+            Point innerAngle25 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (flashMapBox.Width / 2));
+            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 78.75));
+            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
+            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
+            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+            Point innerAngle_85 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+                flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
+
+            sDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+        }
+
+        /// <summary>
+        /// The side next to an angle in degrees from the horizontal axis, radius * cos, truncated
+        /// to whole pixels.
+        /// </summary>
+        private int Calc_Adj(int radius, double angle)
+        {
+            return (int)(radius * Math.Cos(angle * Math.PI / 180));
+        }
+
+        /// <summary>
+        /// The side opposite an angle in degrees from the horizontal axis, radius * sin, truncated
+        /// to whole pixels.
+        /// </summary>
+        private int Calc_Opp(int radius, double angle)
+        {
+            return (int)(radius * Math.Sin(angle * Math.PI / 180));
+        }
+
+        /// <summary>
+        /// Sounds the chosen sound each soundRepeatTime seconds while a warning or alert is active,
+        /// its local sounder enabled and not snoozed. An alert comes before the warning.
+        /// </summary>
+        private void Local_Sounder()
+        {
+            const int soundRepeatTime = 5;
+            bool alertSounding = alertActive && clientConfiguration.localAlertEnabled && !alertSnooze;
+            bool warningSounding = warningActive && clientConfiguration.localWarningEnabled && !warningSnooze;
+            if (alertSounding || warningSounding)
+            {
+                if (sounderCount == 0)
+                {
+                    Play_Sound(alertSounding ? clientConfiguration.alertSoundIndex : clientConfiguration.warningSoundIndex);
+                }
+                sounderCount = (sounderCount + 1) % soundRepeatTime;
+            }
+            else
+            {
+                sounderCount = 0;
+            }
+        }
+
+        /// <summary>
+        /// Plays the sound at this index of the list Set_Client_Controls fills. Play returns at
+        /// once; PlaySync would block the form.
+        /// </summary>
+        private void Play_Sound(int soundIndex)
+        {
+            System.IO.Stream[] sounds = { VelvoBex.Properties.Resources.Thunder, VelvoBex.Properties.Resources.Alarm_Beep, VelvoBex.Properties.Resources.Alarm_Short, VelvoBex.Properties.Resources.Alarm_Siren };
+            sounder = new SoundPlayer(sounds[soundIndex]);
+            sounder.Play();
+        }
+
+        private void Clear_Warning(bool stopSound)
+        {
+            if (stopSound && sounder != null)
+            {
+                sounder.Stop();
+                sounderCount = 0;
+            }
+            warningClearButton.Visible = false;
+        }
+
+        private void Clear_Alert(bool stopSound)
+        {
+            if (stopSound && sounder != null)
+            {
+                sounder.Stop();
+                sounderCount = 0;
+            }
+            alertClearButton.Visible = false;
         }
     }
 }

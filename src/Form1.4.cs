@@ -163,9 +163,6 @@ namespace VelvoBex
                                         a++;
                                         if (buff1[i].flashDistance <= btdConfiguration.dRange)
                                         {
-                                            //Record flash locations/info for map display
-                                            flashQ.Enqueue(buff1[i]);
-
                                             int dist = buff1[i].flashDistance;
                                             int dir = buff1[i].flashDirection;
                                             string bText = "";
@@ -273,6 +270,8 @@ namespace VelvoBex
                                                 }
                                             }
                                             buff1[i].flashTime = DateTime.Now; //Just change flashtime to current system time, fast enough for plotting 
+                                            //Record flash locations/info for map display
+                                            flashQ.Enqueue(buff1[i]);
                                         }
                                     }
                                 }

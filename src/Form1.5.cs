@@ -441,6 +441,68 @@ namespace VelvoBex
         }
 
         /// <summary>
+        /// Lights the warning and alert boxes while active, blinking as the connection box does,
+        /// shows each clear button while its sound is on and not snoozed, and counts the snoozes
+        /// down; a snooze ends at 0 or when its warning or alert ends.
+        /// </summary>
+        private void Local_Warnings()
+        {
+            if (warningSnooze && (--warningSnoozeCount <= 0 || !warningActive))
+            {
+                warningSnooze = false;
+            }
+            if (alertSnooze && (--alertSnoozeCount <= 0 || !alertActive))
+            {
+                alertSnooze = false;
+            }
+            warningToggle = warningActive ? warningToggle ^ 1 : 1;
+            alertToggle = alertActive ? alertToggle ^ 1 : 1;
+            warningBox.Image = warningToggle == 0 ? Properties.Resources.red_on : Properties.Resources.grey_on;
+            alertBox.Image = alertToggle == 0 ? Properties.Resources.red_on : Properties.Resources.grey_on;
+            warningClearButton.Visible = warningActive && clientConfiguration.localWarningEnabled && !warningSnooze;
+            alertClearButton.Visible = alertActive && clientConfiguration.localAlertEnabled && !alertSnooze;
+            // The highlighted sectors and the fading dots follow the warnings.
+            flashMapBox.Invalidate();
+        }
+
+        private void Set_Admin_Button()
+        {
+            adminClearButton.Text = Read_Lang_DB("clearRelays");
+            adminClearButton.Enabled = true;
+            adminClearButton.Visible = true;
+        }
+
+        private void Clear_Admin_Button()
+        {
+            adminClearButton.Visible = false;
+        }
+
+        private void Jump_To_Front()
+        {
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                this.WindowState = formState;
+            }
+            this.Activate();
+            this.BringToFront();
+        }
+
+        /// <summary>
+        /// Enables or locks the admin settings that change the detector.
+        /// </summary>
+        private void Enable_Admin_Controls(bool toggleValue)
+        {
+            rangesBox.Enabled = toggleValue;
+            flashWarningBox.Enabled = toggleValue;
+            relayGroup.Enabled = toggleValue;
+            mapGroup.Enabled = toggleValue;
+            siteCorrectionBox.Enabled = toggleValue;
+            resetDefaultsBox.Enabled = toggleValue;
+            relayTestBox.Enabled = toggleValue;
+            dfOffsetBox.Enabled = toggleValue;
+        }
+
+        /// <summary>
         /// Sets the status LED and detail text. A fault blinks red and grey once per second, and a
         /// lost detector shows a steady red and clears the flash counts.
         /// </summary>
@@ -673,7 +735,71 @@ namespace VelvoBex
 
         private void bratevelCommandSend_Click(object sender, EventArgs e)
         {
+            if (serverConnected.Text == Read_Lang_DB("connected"))
+            {
+                byte[] outStream2 = System.Text.Encoding.ASCII.GetBytes(bratevelCommand.Text);
+                serverStream.Write(outStream2, 0, outStream2.Length);
+                serverStream.Flush();
+            }
+        }
 
+        /// <summary>
+        /// Sends a new position to the server in the form of its LOCATION message; the server's
+        /// LOCATION reply updates the map.
+        /// </summary>
+        private void updateLocationButton_Click(object sender, EventArgs e)
+        {
+            double lat, lon;
+            if (!Double.TryParse(latitudeBox.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lat) ||
+                !Double.TryParse(longitudeBox.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lon) ||
+                Math.Abs(lat) > 90 || Math.Abs(lon) > 180)
+            {
+                MessageBox.Show(Read_Lang_DB("mapCoordsBad"), Read_Lang_DB("attention"));
+                return;
+            }
+            if (lat == btdConfiguration.latitude && lon == btdConfiguration.longitude)
+            {
+                MessageBox.Show(Read_Lang_DB("mapCoordsSame"), Read_Lang_DB("attention"));
+                return;
+            }
+            Send_Command(Encoding.ASCII.GetBytes("LOCATION," + lat.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
+                lon.ToString(System.Globalization.CultureInfo.InvariantCulture) + "$"));
+        }
+
+        /// <summary>
+        /// Command 11 sets the detector's clock: bytes 4 to 9 are second, minute, hour, day, month
+        /// and year of the century.
+        /// </summary>
+        private void setBSTimeButton_Click(object sender, EventArgs e)
+        {
+            DateTime now = DateTime.Now;
+            byte[] msg = new byte[14]
+            {
+                2, 11, 0, 0, (byte)now.Second, (byte)now.Minute, (byte)now.Hour, (byte)now.Day, (byte)now.Month, (byte)(now.Year % 100),
+                0, 0, 0, 0
+            };
+            Send_Command(msg);
+        }
+
+        /// <summary>
+        /// Asks the server for the chosen day's data; its READ lines and READ-END are saved to the
+        /// chosen file by Add_Read and Save_File.
+        /// </summary>
+        private void exportDataButton_Click(object sender, EventArgs e)
+        {
+            if (startTimeSelect.Value.Date > DateTime.Today)
+            {
+                MessageBox.Show(Read_Lang_DB("futureDate"), Read_Lang_DB("attention"));
+                return;
+            }
+            SaveFileDialog saveCsv = new SaveFileDialog();
+            saveCsv.Filter = "csv Files (*.csv)|*.csv";
+            if (saveCsv.ShowDialog() == DialogResult.OK)
+            {
+                saveFilePath = saveCsv.FileName;
+                exportProgress.Value = 0;
+                Send_Command(Encoding.ASCII.GetBytes("READ," + startTimeSelect.Value.ToString("dd/MM/yy", System.Globalization.CultureInfo.InvariantCulture) + "$"));
+            }
         }
 
         private void bratevelCommand_KeyDown(object sender, KeyEventArgs e)

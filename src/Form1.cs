@@ -23,6 +23,7 @@ namespace VelvoBex
         Queue<FlashInfoStruct> flashQ = new Queue<FlashInfoStruct>();
         TcpClient clientSocket;
         NetworkStream serverStream;
+        const int serverPort = 8889;    // TCP port on which the server accepts clients
         Thread ctThread;                // listening socket thread
         appStates appState;             // control state of the “server”, CONNECTING/CONNECTED/DISCONNECTED/ERROR
         bool connectInit;
@@ -97,6 +98,9 @@ namespace VelvoBex
         bool warningTest;
         bool alertTest;
         bool bLanguageChanged;
+        string serverStateTag;          // language tags now shown in the status strip
+        string btdStateTag;
+        System.Media.SoundPlayer sounder;  // the local warning or alert sound last played
         DebugLogFile ClientDebugFile;
 
         System.ComponentModel.IContainer components;
@@ -563,6 +567,104 @@ namespace VelvoBex
                     }
                  }
             }
+        }
+        private void Connect_To_Server(string ipString)
+        {
+            try
+            {
+                clientSocket = new TcpClient();
+                clientSocket.Connect(ipString, serverPort);
+                serverStream = clientSocket.GetStream();
+                ctThread = new Thread(Get_Message);
+                ctThread.IsBackground = true;
+                ctThread.Start();
+                appState = appStates.CONNECTED;
+                fileConnect.Enabled = false;
+            }
+            catch (Exception)
+            {
+                appState = appStates.ERROR;
+                fileConnect.Enabled = true;
+            }
+        }
+        private void Get_Message()
+        {
+            byte[] inStream = new byte[4096];
+            try
+            {
+                int count;
+                while ((count = serverStream.Read(inStream, 0, inStream.Length)) > 0)
+                {
+                    byte[] received = new byte[count];
+                    Array.Copy(inStream, received, count);
+                    this.BeginInvoke(byteDel, new object[] { received });
+                }
+            }
+            catch (Exception)
+            {
+                // The stream was closed by a disconnect.
+            }
+        }
+        private void Sort_Message(byte[] binStr)
+        {
+            // A message ends with '$'; it may come in pieces or several in one read.
+            foreach (byte b in binStr)
+            {
+                byteQ.Enqueue(b);
+                if (b == '$')
+                {
+                    messageQ.Enqueue(System.Text.Encoding.ASCII.GetString(byteQ.ToArray()));
+                    byteQ.Clear();
+                }
+            }
+        }
+        private void App()
+        {
+            if (appState == appStates.CONNECTING && connectInit)
+            {
+                connectInit = false;
+                udpRx();
+            }
+            if (disconnectInit)
+            {
+                disconnectInit = false;
+                serverStream.Close();
+                clientSocket.Close();
+                clientSocket = null;
+            }
+            Message_Process();
+            Set_Display();
+            string serverTag = "notConnected";
+            if (appState == appStates.CONNECTING) serverTag = "searching";
+            else if (appState == appStates.CONNECTED) serverTag = "connected";
+            else if (appState == appStates.DISCONNECTED) serverTag = "disconnected";
+            string btdTag = "notConnected";
+            if (appState == appStates.CONNECTED) btdTag = btdConfiguration.connected ? "connected" : "connecting";
+            if (serverTag != serverStateTag)
+            {
+                serverStateTag = serverTag;
+                serverConnected.Text = Read_Lang_DB(serverTag);
+            }
+            if (btdTag != btdStateTag)
+            {
+                btdStateTag = btdTag;
+                btdConnected.Text = Read_Lang_DB(btdTag);
+            }
+        }
+        private void Send_Command(byte[] command)
+        {
+            try
+            {
+                serverStream.Write(command, 0, command.Length);
+                serverStream.Flush();
+            }
+            catch (Exception)
+            {
+            }
+        }
+        private void Send_Password(string passHash)
+        {
+            Send_Command(System.Text.Encoding.ASCII.GetBytes("PASSWORD," + passHash + "$"));
         }
         private void Resize_Controls()
         {

@@ -62,7 +62,7 @@ namespace VelvoBex
             }
         }
 
-        private string Generate_Hash(string typedPass)
+        internal string Generate_Hash(string typedPass)
         {
             byte[] PASS = Encoding.ASCII.GetBytes(typedPass);
             byte[] PEPPER = Encoding.ASCII.GetBytes(LOCK);
