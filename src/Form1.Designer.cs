@@ -49,6 +49,8 @@ namespace VelvoBex
             saveLanguageButton.Enabled = false;
             clientConfiguration.language = languageSelector.SelectedItem.ToString();
             bLanguageChanged = true;
+            serverStateTag = null;  // App shows the connection states again in the new language
+            btdStateTag = null;
             Set_Labels();
             distanceUnitsSelector.Items.Clear();
             distanceUnitsSelector.Items.Add(Read_Lang_DB("km"));
@@ -287,6 +289,7 @@ namespace VelvoBex
 
         private void Set_Labels()
         {
+            rm = new System.Resources.ResourceManager(clientConfiguration.language == "Chinese" ? "VelvoBex.chinese_Lang" : "VelvoBex.english_Lang", System.Reflection.Assembly.GetExecutingAssembly());
             mainTab.Text = Read_Lang_DB("mainTab");
             cliSetTab.Text = Read_Lang_DB("clientTab");
             adminTab.Text = Read_Lang_DB("adminTab");

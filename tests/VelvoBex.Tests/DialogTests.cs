@@ -27,9 +27,13 @@ namespace VelvoBex.Tests
             return client;
         }
 
-        /// <summary>Chooses the Admin tab and answers the login dialog with a password, or cancels it.</summary>
-        static void Log_In(Client client, string password)
+        /// <summary>
+        /// Chooses the Admin tab and answers the login dialog with a password, or cancels it;
+        /// gives back the text of the message that follows a refused password.
+        /// </summary>
+        static Func<string> Log_In(Client client, string password)
         {
+            Func<string> refusal = null;
             Client.WhenShown(dialog =>
             {
                 if (password == null)
@@ -37,12 +41,13 @@ namespace VelvoBex.Tests
                     Client.Find<Button>(dialog, "cancelButton").PerformClick();
                     return;
                 }
+                refusal = Client.DismissMessage();
                 Client.Find<TextBox>(dialog, "passBox").Text = password;
                 Client.Find<Button>(dialog, "loginButton").PerformClick();
             });
-            TabControl tabs = client.Get<TabControl>("tabControl1");
-            tabs.SelectedTab = client.Get<TabPage>("adminTab");
-            Client.Pump(200);
+            client.Get<TabControl>("tabControl1").SelectedTab = client.Get<TabPage>("adminTab");
+            Client.Pump(300);
+            return () => refusal();
         }
 
         [Fact]
@@ -54,16 +59,7 @@ namespace VelvoBex.Tests
                 TabControl tabs = client.Get<TabControl>("tabControl1");
                 TabPage mainTab = client.Get<TabPage>("mainTab");
 
-                Func<string> refusal = null;
-                Client.WhenShown(dialog =>
-                {
-                    refusal = Client.DismissMessage();
-                    Client.Find<TextBox>(dialog, "passBox").Text = "wrong";
-                    Client.Find<Button>(dialog, "loginButton").PerformClick();
-                });
-                tabs.SelectedTab = client.Get<TabPage>("adminTab");
-                Client.Pump(300);
-                Assert.Contains(client.Lang("loginFailed"), refusal());
+                Assert.Contains(client.Lang("loginFailed"), Log_In(client, "wrong")());
                 Assert.Same(mainTab, tabs.SelectedTab);
 
                 Log_In(client, null);
@@ -73,8 +69,8 @@ namespace VelvoBex.Tests
                 Log_In(client, "secret");
                 Assert.Equal("ADMIN-REQUEST$", server.ReadText());
                 server.Send("ADMIN-ACCEPT$");
-                Assert.True(Client.PumpUntil(() => tabs.SelectedTab == client.Get<TabPage>("adminTab")));
-                Assert.True(client.Get<TabPage>("adminTab").Enabled);
+                Assert.True(Client.PumpUntil(() => client.Get<TabPage>("adminTab").Enabled));
+                Assert.Same(client.Get<TabPage>("adminTab"), tabs.SelectedTab);
             }
         }
 
@@ -98,9 +94,7 @@ namespace VelvoBex.Tests
                 Client.Answer("Yes");
                 client.Click("adminLogOffButton_Click");
                 Assert.Equal("ADMIN-DISABLE$", server.ReadText());
-                Func<string> refusal = Client.DismissMessage();
-                Log_In(client, "secret");
-                Assert.Contains(client.Lang("loginFailed"), refusal());
+                Assert.Contains(client.Lang("loginFailed"), Log_In(client, "secret")());
                 Log_In(client, "newer");
                 Assert.Equal("ADMIN-REQUEST$", server.ReadText());
             }
@@ -205,8 +199,9 @@ namespace VelvoBex.Tests
                 day.Value = new DateTime(2026, 3, 4);
                 Client.WhenShown(dialog =>
                 {
-                    dialog.Controls.Find("fileNameComboBox", true).First().Text = path;
-                    dialog.AcceptButton.PerformClick();
+                    // Mono's save dialog: the file name is its editable combo box.
+                    dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    dialog.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
                 });
                 client.Click("exportDataButton_Click");
                 Assert.Equal("READ,04/03/26$", server.ReadText());

@@ -21,6 +21,7 @@ namespace VelvoBex.Tests
     sealed class Client : IDisposable
     {
         public readonly Form1 Form;
+        public readonly FormWindowState StartState;
 
         public Client(string language = "English", bool autoAdmin = false, bool warningEnabled = true, int warningSound = 0, int alertSound = 0)
         {
@@ -33,6 +34,8 @@ namespace VelvoBex.Tests
                 "</alertSound><alertSnoozeTime>10</alertSnoozeTime><jumpEnabled>True</jumpEnabled><maxFlashes>1000</maxFlashes>" +
                 "<maxFlashTime>60</maxFlashTime><distanceUnit>0</distanceUnit><autoStart>False</autoStart><autoStartMin>False</autoStartMin></xml>");
             Form = new Form1();
+            // Xvfb has no window manager to maximize the window once it is shown.
+            StartState = Form.WindowState;
             Form.Show();
             Pump(300);
         }
@@ -143,6 +146,7 @@ namespace VelvoBex.Tests
         public static void WhenShown(Action<Form> act)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timers.Add(timer);
             timer.Interval = 100;
             timer.Tick += delegate
             {
@@ -155,6 +159,8 @@ namespace VelvoBex.Tests
             };
             timer.Start();
         }
+
+        static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
 
         /// <summary>Closes the next message box and gives back its text.</summary>
         public static Func<string> DismissMessage()
@@ -189,6 +195,8 @@ namespace VelvoBex.Tests
                 Announce();
                 PumpUntil(() => State != "CONNECTING", 200);
             }
+            timers.ForEach(timer => timer.Dispose());
+            timers.Clear();
             // With no stream, Form1_FormClosing cannot send Disconnect$ and so does not exit.
             Set("serverStream", null);
             foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList())

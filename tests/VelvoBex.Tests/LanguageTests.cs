@@ -14,7 +14,7 @@ namespace VelvoBex.Tests
         {
             using (Client client = new Client())
             {
-                Assert.Equal(FormWindowState.Maximized, client.Form.WindowState);
+                Assert.Equal(FormWindowState.Maximized, client.StartState);
                 ComboBox languages = client.Get<ComboBox>("languageSelector");
                 Assert.Equal(new[] { "English", "Chinese" }, languages.Items.Cast<object>().Select(item => item.ToString()));
                 Assert.Equal("English", languages.SelectedItem);
