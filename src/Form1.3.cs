@@ -403,8 +403,8 @@ namespace VelvoBex
         /// </summary>
         private void Play_Sound(int soundIndex)
         {
-            System.IO.Stream[] sounds = { VelvoBex.Properties.Resources.Thunder, VelvoBex.Properties.Resources.Alarm_Beep, VelvoBex.Properties.Resources.Alarm_Short, VelvoBex.Properties.Resources.Alarm_Siren };
-            sounder = new SoundPlayer(sounds[soundIndex]);
+            string[] sounds = { "Thunder", "Alarm_Beep", "Alarm_Short", "Alarm_Siren" };
+            sounder = new SoundPlayer((System.IO.Stream)VelvoBex.Properties.Resources.ResourceManager.GetObject(sounds[soundIndex]));
             sounder.Play();
         }
 
