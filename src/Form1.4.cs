@@ -570,7 +570,7 @@ namespace VelvoBex
         {
             int size = readQ.Count;
             StreamWriter writer = new StreamWriter(saveFilePath);
-            for(int i = 0; i < size-1; i++)
+            for(int i = 0; i < size; i++)
             {
                 string line = readQ.Dequeue();
                 writer.WriteLine(line);

@@ -184,8 +184,6 @@ namespace VelvoBex.Tests
         [Fact]
         public void Export_asks_the_server_for_the_day_and_saves_its_lines_but_refuses_a_future_day()
         {
-            string path = Path.Combine(Path.GetTempPath(), "export-test.csv");
-            File.Delete(path);
             using (Server server = new Server())
             using (Client client = Connected(server))
             {
@@ -196,20 +194,29 @@ namespace VelvoBex.Tests
                 Assert.Contains(client.Lang("futureDate"), message());
                 Assert.Equal("", server.ReadText());
 
-                day.Value = new DateTime(2026, 3, 4);
-                Client.WhenShown(dialog =>
+                // Two exports in a row: each file holds exactly the lines of its own answer.
+                Func<string, string, string[]> export = (date, lines) =>
                 {
-                    // Mono's save dialog: the file name is its editable combo box.
-                    dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    dialog.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
-                });
-                client.Click("exportDataButton_Click");
-                Assert.Equal("READ,04/03/26$", server.ReadText());
-                message = Client.DismissMessage();
-                server.Send("READ,04/03/26 10:00:01,1200,45$READ,04/03/26 10:05:00,900,90$READ,end$READ-END$");
-                Assert.True(Client.PumpUntil(() => message() != null));
-                Assert.Contains(client.Lang("exportComplete"), message());
-                Assert.Equal(new[] { "04/03/26 10:00:01,1200,45", "04/03/26 10:05:00,900,90" }, File.ReadAllLines(path));
+                    string path = Path.Combine(Path.GetTempPath(), "export-" + date.Replace('/', '-') + ".csv");
+                    File.Delete(path);
+                    day.Value = DateTime.ParseExact(date, "dd/MM/yy", System.Globalization.CultureInfo.InvariantCulture);
+                    Client.WhenShown(dialog =>
+                    {
+                        // Mono's save dialog: the file name is its editable combo box.
+                        dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        dialog.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
+                    });
+                    client.Click("exportDataButton_Click");
+                    Assert.Equal("READ," + date + "$", server.ReadText());
+                    message = Client.DismissMessage();
+                    server.Send(lines + "READ-END$");
+                    Assert.True(Client.PumpUntil(() => message() != null));
+                    Assert.Contains(client.Lang("exportComplete"), message());
+                    return File.ReadAllLines(path);
+                };
+                Assert.Equal(new[] { "04/03/26,10:00:01,0,450,90", "04/03/26,10:05:12,0,1250,180", "04/03/26,11:30:40,0,2100,999" },
+                    export("04/03/26", "READ,04/03/26,10:00:01,0,450,90$READ,04/03/26,10:05:12,0,1250,180$READ,04/03/26,11:30:40,0,2100,999$"));
+                Assert.Equal(new[] { "05/03/26,12:00:00,0,800,270" }, export("05/03/26", "READ,05/03/26,12:00:00,0,800,270$"));
             }
         }
 
