@@ -1892,7 +1892,7 @@ namespace VelvoBex
             // jumpToFrontEnable
             // 
             this.jumpToFrontEnable.AutoSize = true;
-            this.jumpToFrontEnable.Location = new System.Drawing.Point(200, 245);
+            this.jumpToFrontEnable.Location = new System.Drawing.Point(15, 266);
             this.jumpToFrontEnable.Name = "jumpToFrontEnable";
             this.jumpToFrontEnable.Size = new System.Drawing.Size(126, 17);
             this.jumpToFrontEnable.TabIndex = 16;
@@ -2674,7 +2674,7 @@ namespace VelvoBex
             // relayMode1
             // 
             this.relayMode1.AutoSize = true;
-            this.relayMode1.Location = new System.Drawing.Point(200, 23);
+            this.relayMode1.Location = new System.Drawing.Point(260, 23);
             this.relayMode1.Name = "relayMode1";
             this.relayMode1.Size = new System.Drawing.Size(80, 17);
             this.relayMode1.TabIndex = 1;
@@ -2685,7 +2685,7 @@ namespace VelvoBex
             // relayMode2
             // 
             this.relayMode2.AutoSize = true;
-            this.relayMode2.Location = new System.Drawing.Point(320, 23);
+            this.relayMode2.Location = new System.Drawing.Point(360, 23);
             this.relayMode2.Name = "relayMode2";
             this.relayMode2.Size = new System.Drawing.Size(80, 17);
             this.relayMode2.TabIndex = 2;

@@ -45,5 +45,21 @@ namespace VelvoBex.Tests
                 Assert.Equal("NO TRANSLATION", client.Lang("noSuchTag"));
             }
         }
+
+        [Fact]
+        public void The_jump_to_front_box_and_the_relay_mode_buttons_lie_clear_of_their_labels_text()
+        {
+            foreach (string language in new[] { "English", "Chinese" })
+            {
+                using (Client client = new Client(language))
+                {
+                    foreach (string[] pair in new[] { new[] { "jumpToFrontLabel", "jumpToFrontEnable" }, new[] { "relayModeLabel", "relayMode1" }, new[] { "relayModeLabel", "relayMode2" } })
+                    {
+                        Label label = client.Get<Label>(pair[0]);
+                        Assert.False(new System.Drawing.Rectangle(label.Location, label.PreferredSize).IntersectsWith(client.Get<Control>(pair[1]).Bounds), language + ": " + pair[1]);
+                    }
+                }
+            }
+        }
     }
 }
