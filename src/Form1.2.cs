@@ -180,6 +180,7 @@ namespace VelvoBex
                         // transparent. The dot is an 8 px circle centred on the plotted point.
                         Brush flashBrush = new SolidBrush(Color.FromArgb(Calculate_Dot_Shading(tFlash.flashTime), 0, 0, 0));
                         g.FillEllipse(flashBrush, plotPoint.X - 4, plotPoint.Y - 4, 8, 8);
+                        flashBrush.Dispose();
                     }
                     
                 }
@@ -207,6 +208,9 @@ namespace VelvoBex
                         g.DrawArc(yellowP, vicMiddlex, vicMiddlex, vicMiddley, vicMiddley, 0, 360);
                     }
                 }
+                blackPen.Dispose();
+                brushE.Dispose();
+                yellowP.Dispose();
             }
         }
         /// <summary>

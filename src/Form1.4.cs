@@ -314,6 +314,8 @@ namespace VelvoBex
                                 int v = Int32.Parse(p1[2]) / 100;
                                 int d = Int32.Parse(p1[3]) / 100;
 
+                                distantRangeNum.Value = distantRangeNum.Maximum;
+                                vicinityRangeNum.Value = vicinityRangeNum.Maximum;
                                 overheadRangeNum.Value = o;
                                 vicinityRangeNum.Value = v;
                                 distantRangeNum.Value = d;

@@ -244,6 +244,10 @@ namespace VelvoBex
                 //
                 // We need to convert the distance conversions here.
                 //
+                // The upper spinners are first raised to their maxima, so that no change handler
+                // clamps a new value against the old value of its neighbour.
+                distantRangeNum.Value = distantRangeNum.Maximum;
+                vicinityRangeNum.Value = vicinityRangeNum.Maximum;
                 if (clientConfiguration.distanceUnitIndex == 0)
                 {
                     // Stored ranges are in hundredths of a km, so 1600 shows as 16 km. Each value
@@ -721,11 +725,12 @@ namespace VelvoBex
                 clientSocket.GetStream().Close();
                 clientSocket.Close();
                 clientSocket = null;
-                Environment.Exit(Environment.ExitCode);
             }
             catch (Exception)
             {
             }
+            // Exit runs whether or not the disconnect could be sent.
+            Environment.Exit(Environment.ExitCode);
         }
 
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -1119,12 +1124,14 @@ namespace VelvoBex
                 // same value name must be used for both setting and deleting it.
                 Microsoft.Win32.RegistryKey r = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                 r.SetValue("Lightning Works", exPath);
+                r.Close();
             }
             else
             {
                 Microsoft.Win32.RegistryKey r = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                 // Passing false means no exception is thrown if the value is already absent.
                 r.DeleteValue("Lightning Works", false);
+                r.Close();
             }
             Save_XML(false);
         }

@@ -512,6 +512,7 @@ namespace VelvoBex
             }
             catch
             {
+                Close_DB();
                 return "Error";
             }
         }

@@ -18,16 +18,27 @@ namespace VelvoBex
         private void Save_File(string data, string savePath)
         {
             string[] dataToSave = data.Split('%');
-            // Overwrites any existing file at savePath.
-            var writer = new StreamWriter(savePath);          
-            // The last piece after the final '%' is skipped. A trailing '%' leaves an empty
-            // element there; any text after the last '%' is dropped.
-            for(int i = 0; i<dataToSave.Length-1; i++) //Not sure why, but dataToSave.Length has an extra element.
+            // A failed save is reported here, since an exception left on this thread would end
+            // the whole process.
+            try
             {
-                writer.WriteLine(dataToSave[i]); 
+                // Overwrites any existing file at savePath.
+                using (var writer = new StreamWriter(savePath))
+                {
+                    // The last piece after the final '%' is skipped. A trailing '%' leaves an empty
+                    // element there; any text after the last '%' is dropped.
+                    for(int i = 0; i<dataToSave.Length-1; i++) //Not sure why, but dataToSave.Length has an extra element.
+                    {
+                        writer.WriteLine(dataToSave[i]); 
+                    }
+                    writer.Flush();
+                    writer.Close();
+                }
             }
-            writer.Flush();
-            writer.Close();
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         private static void SaveMessage(string s)

@@ -81,6 +81,7 @@ namespace VelvoBex
                 return RESULT;
             }
             catch {
+                Close_DB();
                 return "Error";
             }
         }

@@ -128,6 +128,7 @@ namespace VelvoBex
                 return RESULT;
             }
             catch {
+                Close_DB();
                 return "Error";
             }
         }

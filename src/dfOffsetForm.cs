@@ -76,6 +76,7 @@ namespace VelvoBex
             catch
             {
                 // Any failure puts the literal text "Error" on the label.
+                Close_DB();
                 return "Error";
             }
         }

@@ -84,6 +84,7 @@ namespace VelvoBex
                 return RESULT;
             }
             catch {
+                Close_DB();
                 return "Error";
             }
         }

@@ -221,6 +221,17 @@ namespace VelvoBex.Tests
         }
 
         [Fact]
+        public void SaveFile_writes_each_piece_as_a_line_and_a_path_it_cannot_open_does_not_throw()
+        {
+            MethodInfo save = typeof(SaveFile).GetMethod("Save_File", BindingFlags.NonPublic | BindingFlags.Instance);
+            string path = Path.Combine(Path.GetTempPath(), "savefile-test.txt");
+            save.Invoke(new SaveFile(), new object[] { "first%second%", path });
+            Assert.Equal(new[] { "first", "second" }, File.ReadAllLines(path));
+            // On its worker thread, an exception here would end the whole program.
+            save.Invoke(new SaveFile(), new object[] { "first%", Path.Combine(Path.GetTempPath(), "no-such-folder", "save.txt") });
+        }
+
+        [Fact]
         public void The_maintenance_send_sends_the_typed_text()
         {
             using (Server server = new Server())

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Media;
 using System.Reflection;
 using System.Windows.Forms;
@@ -120,6 +121,29 @@ namespace VelvoBex.Tests
                 Assert.True(client.Get<GroupBox>("rangesBox").Enabled);
                 Assert.True(client.Get<GroupBox>("relayGroup").Enabled);
                 Assert.True(client.Get<Button>("startButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Wider_ranges_from_the_detector_show_as_sent_and_Update_sends_them_back()
+        {
+            using (Server server = new Server())
+            using (Client client = Connected(server))
+            {
+                NumericUpDown overhead = client.Get<NumericUpDown>("overheadRangeNum");
+                NumericUpDown vicinity = client.Get<NumericUpDown>("vicinityRangeNum");
+                NumericUpDown distant = client.Get<NumericUpDown>("distantRangeNum");
+                // The new overhead lies above the vicinity shown until now (15).
+                server.Send(Messages.Config(dfFitted: true).Replace("500,1500,3000", "2000,2500,3000"));
+                Assert.True(Client.PumpUntil(() => (int)client.Member("btdConfiguration.ohRange") == 2000));
+                Assert.Equal(new decimal[] { 20, 25, 30 }, new[] { overhead.Value, vicinity.Value, distant.Value });
+                server.Send("DIST,2600,3000,3400$");
+                Assert.True(Client.PumpUntil(() => distant.Value == 34));
+                Assert.Equal(new decimal[] { 26, 30, 34 }, new[] { overhead.Value, vicinity.Value, distant.Value });
+                server.Read();
+                client.Click("updateFlashWarningButton_Click");
+                // 2600, 3000 and 3400, low byte first.
+                Assert.Equal(new byte[] { 0x28, 0x0A, 0xB8, 0x0B, 0x48, 0x0D }, server.Read().Skip(4).Take(6).ToArray());
             }
         }
     }
