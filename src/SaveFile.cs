@@ -31,8 +31,6 @@ namespace VelvoBex
                     {
                         writer.WriteLine(dataToSave[i]); 
                     }
-                    writer.Flush();
-                    writer.Close();
                 }
             }
             catch (Exception ex)
