@@ -742,9 +742,7 @@ namespace VelvoBex
         {
             if (serverConnected.Text == Read_Lang_DB("connected"))
             {
-                byte[] outStream2 = System.Text.Encoding.ASCII.GetBytes(bratevelCommand.Text);
-                serverStream.Write(outStream2, 0, outStream2.Length);
-                serverStream.Flush();
+                Send_Command(System.Text.Encoding.ASCII.GetBytes(bratevelCommand.Text));
             }
         }
 

@@ -560,7 +560,7 @@ namespace VelvoBex
                     var result = await udpClient.ReceiveAsync();
                     string s = System.Text.Encoding.ASCII.GetString(result.Buffer);
                     dataBox.Text = dataBox.Text + "UDP STRING : " + s + " \r\n";
-                    if(s.Contains("BTD-200") && s.Split(',').Length > 1)
+                    if(s.Contains("BTD-200") && s.Contains(","))
                     {
                         string connectString = (s.Split(','))[1];
                         this.BeginInvoke(new ConnectToServerDelegate(this.Connect_To_Server), new object[] { connectString });
