@@ -228,39 +228,39 @@ namespace VelvoBex
             // Integer division. A window under one minute, or one whose seconds don't divide by 8,
             // gives slightly shorter slices, and a window of 0 makes every slice boundary equal to
             // now.
-            int senseTimeQuarter = (clientConfiguration.flashDisplayTime * 60) / 8;
+            int senseTimeEighth = (clientConfiguration.flashDisplayTime * 60) / 8;
             // The first test has no lower bound, so flashes older than the window also get the
             // faintest value, 53. A flash time later than now matches no branch and keeps the
             // initial 255.
-            if (flashTime <= calculationTime.AddSeconds(1 * senseTimeQuarter))
+            if (flashTime <= calculationTime.AddSeconds(1 * senseTimeEighth))
             {
                 factor = 53;
             }
-            else if (flashTime > calculationTime.AddSeconds(senseTimeQuarter) && flashTime <= calculationTime.AddSeconds(2 * senseTimeQuarter))
+            else if (flashTime > calculationTime.AddSeconds(senseTimeEighth) && flashTime <= calculationTime.AddSeconds(2 * senseTimeEighth))
             {
                 factor = 66;
             }
-            else if (flashTime > calculationTime.AddSeconds(2 * senseTimeQuarter) && flashTime <= calculationTime.AddSeconds(3 * senseTimeQuarter))
+            else if (flashTime > calculationTime.AddSeconds(2 * senseTimeEighth) && flashTime <= calculationTime.AddSeconds(3 * senseTimeEighth))
             {
                 factor = 83;
             }
-            else if (flashTime > calculationTime.AddSeconds(3 * senseTimeQuarter) && flashTime <= calculationTime.AddSeconds(4 * senseTimeQuarter))
+            else if (flashTime > calculationTime.AddSeconds(3 * senseTimeEighth) && flashTime <= calculationTime.AddSeconds(4 * senseTimeEighth))
             {
                 factor = 104;
             }
-            else if (flashTime > calculationTime.AddSeconds(4 * senseTimeQuarter) && flashTime <= calculationTime.AddSeconds(5 * senseTimeQuarter))
+            else if (flashTime > calculationTime.AddSeconds(4 * senseTimeEighth) && flashTime <= calculationTime.AddSeconds(5 * senseTimeEighth))
             {
                 factor = 130;
             }
-            else if (flashTime > calculationTime.AddSeconds(5 * senseTimeQuarter) && flashTime <= calculationTime.AddSeconds(6 * senseTimeQuarter))
+            else if (flashTime > calculationTime.AddSeconds(5 * senseTimeEighth) && flashTime <= calculationTime.AddSeconds(6 * senseTimeEighth))
             {
                 factor = 163;
             }
-            else if (flashTime > calculationTime.AddSeconds(6 * senseTimeQuarter) && flashTime <= calculationTime.AddSeconds(7 * senseTimeQuarter))
+            else if (flashTime > calculationTime.AddSeconds(6 * senseTimeEighth) && flashTime <= calculationTime.AddSeconds(7 * senseTimeEighth))
             {
                 factor = 204;
             }
-            else if (flashTime > calculationTime.AddSeconds(7 * senseTimeQuarter) && flashTime <= calculationTime.AddSeconds(8 * senseTimeQuarter))
+            else if (flashTime > calculationTime.AddSeconds(7 * senseTimeEighth) && flashTime <= calculationTime.AddSeconds(8 * senseTimeEighth))
             {
                 factor = 255;
             }
@@ -276,8 +276,8 @@ namespace VelvoBex
         /// </summary>
         Point Calculate_Flash_Location(int dist, int dir, int xy)
         {
-            Point plotPoint = new Point(xy / 2, xy / 2);
-            Point empty = new Point(0, 0);
+            Point mapCenter = new Point(xy / 2, xy / 2);
+            Point plotPoint = new Point(0, 0);
             double offset, pythfirst, pythsecond;
             double directionAsAngleInRadians = Math.PI * dir / 180;
             if (dir > 0 && dir < 90)
@@ -288,8 +288,8 @@ namespace VelvoBex
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
                 pythfirst = offset * Math.Cos(directionAsAngleInRadians);
                 pythsecond = offset * Math.Sin(directionAsAngleInRadians);
-                empty.X = plotPoint.X + (int)pythsecond;
-                empty.Y = plotPoint.Y - (int)pythfirst;
+                plotPoint.X = mapCenter.X + (int)pythsecond;
+                plotPoint.Y = mapCenter.Y - (int)pythfirst;
             }
             if (dir > 90 && dir < 180)
             {
@@ -300,8 +300,8 @@ namespace VelvoBex
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
                 pythfirst = offset * Math.Cos(directionAsAngleInRadians);
                 pythsecond = offset * Math.Sin(directionAsAngleInRadians);
-                empty.X = plotPoint.X + (int)pythfirst;
-                empty.Y = plotPoint.Y + (int)pythsecond;
+                plotPoint.X = mapCenter.X + (int)pythfirst;
+                plotPoint.Y = mapCenter.Y + (int)pythsecond;
             }
             if (dir > 180 && dir < 270)
             {
@@ -310,8 +310,8 @@ namespace VelvoBex
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
                 pythfirst = offset * Math.Cos(directionAsAngleInRadians);
                 pythsecond = offset * Math.Sin(directionAsAngleInRadians);
-                empty.X = plotPoint.X - (int)pythsecond;
-                empty.Y = plotPoint.Y + (int)pythfirst;
+                plotPoint.X = mapCenter.X - (int)pythsecond;
+                plotPoint.Y = mapCenter.Y + (int)pythfirst;
             }
             if (dir > 270 && dir < 360)
             {
@@ -320,42 +320,42 @@ namespace VelvoBex
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
                 pythfirst = offset * Math.Cos(directionAsAngleInRadians);
                 pythsecond = offset * Math.Sin(directionAsAngleInRadians);
-                empty.X = plotPoint.X - (int)pythfirst;
-                empty.Y = plotPoint.Y - (int)pythsecond;
+                plotPoint.X = mapCenter.X - (int)pythfirst;
+                plotPoint.Y = mapCenter.Y - (int)pythsecond;
             }
             if (dir == 0)
             {
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
-                empty.Y = plotPoint.Y - (int)offset;
-                empty.X = plotPoint.X;
+                plotPoint.Y = mapCenter.Y - (int)offset;
+                plotPoint.X = mapCenter.X;
             }
             if (dir == 90)
             {
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
-                empty.X = plotPoint.X + (int)offset;
-                empty.Y = plotPoint.Y;
+                plotPoint.X = mapCenter.X + (int)offset;
+                plotPoint.Y = mapCenter.Y;
             }
             if (dir == 180)
             {
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
-                empty.Y = plotPoint.Y + (int)offset;
-                empty.X = plotPoint.X;
+                plotPoint.Y = mapCenter.Y + (int)offset;
+                plotPoint.X = mapCenter.X;
             }
             if (dir == 270)
             {
                 offset = (xy / 2) * dist / btdConfiguration.dRange;
-                empty.X = plotPoint.X - (int)offset;
-                empty.Y = plotPoint.Y;
+                plotPoint.X = mapCenter.X - (int)offset;
+                plotPoint.Y = mapCenter.Y;
             }
             // Bearing 999 places the point 20 px beyond the box's bottom-right corner, so the dot
             // lies outside the visible map. Any other bearing outside 0 to 359 matches no branch
             // and returns (0,0).
             if (dir == 999)
             {
-                empty.X = xy + 20;
-                empty.Y = xy + 20;
+                plotPoint.X = xy + 20;
+                plotPoint.Y = xy + 20;
             }
-            return empty;
+            return plotPoint;
         }
 
         //Calculate region points
@@ -390,46 +390,46 @@ namespace VelvoBex
             // The radius in pixels is range * Width / 2 / dRange, e.g. ohRange=5 on a 400 px box
             // with dRange=40 gives 25 px. Width is used for both x and y, so the map box is
             // treated as square.
-            Point center = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point0 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
             // The polygon runs out along the upper boundary to the vicinity ring, along that ring
             // in 11.25 degree steps through the axis, back along the lower boundary, then along
             // the overhead ring to its start. The sector spans 22.5 degrees either side of the
             // horizontal axis.
-            Point center1 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center2 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
-            Point center3 = new Point(flashMapBox.Width / 2 - (btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
-            Point center4 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
-            Point center5 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point1 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point2 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point3 = new Point(flashMapBox.Width / 2 - (btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
+            Point point4 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point5 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
             
-            Point center6 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center7 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
-            Point center8 = new Point(flashMapBox.Width / 2 - (btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
-            Point center9 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point6 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point7 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point8 = new Point(flashMapBox.Width / 2 - (btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
+            Point point9 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
             // The first point is repeated at the end so the outline closes explicitly. Each of
             // these arrays holds 11 points.
-            Point center10 = center;
+            Point point10 = point0;
 
-            wVicin = new Point[11] { center, center1, center2, center3, center4, center5, center6, center7, center8, center9, center10 };
+            wVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point10 };
         }
 
         //Sets vicinity east polygon coordinates
         void Calc_E_Region()
         {
             // This mirrors the west sector by adding the x offsets instead of subtracting them.
-            Point center = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center1 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center2 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
-            Point center3 = new Point(flashMapBox.Width / 2 + (btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
-            Point center4 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
-            Point center5 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point0 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point1 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point2 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point3 = new Point(flashMapBox.Width / 2 + (btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
+            Point point4 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point5 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
 
-            Point center6 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center7 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
-            Point center8 = new Point(flashMapBox.Width / 2 + (btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
-            Point center9 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
-            Point center10 = center;
+            Point point6 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point7 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point8 = new Point(flashMapBox.Width / 2 + (btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange), flashMapBox.Width / 2);
+            Point point9 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25)));
+            Point point10 = point0;
 
-            eVicin = new Point[11] { center, center1, center2, center3, center4, center5, center6, center7, center8, center9, center10 };
+            eVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point10 };
         }
 
         //Sets vicinity northeast polygon coordinates
@@ -438,40 +438,40 @@ namespace VelvoBex
             // This diagonal sector spans 22.5 to 67.5 degrees. Its point order is the same as in
             // the west sector: out along one edge, along the vicinity ring in 11.25 degree steps,
             // back, then along the overhead ring.
-            Point center = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
-            Point center1 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
-            Point center2 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
-            Point center3 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
-            Point center4 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
-            Point center5 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point0 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
+            Point point1 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
+            Point point2 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
+            Point point3 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
+            Point point4 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
+            Point point5 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
             
-            Point center6 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center7 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
-            Point center8 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
-            Point center9 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
-            Point center10 = center;
+            Point point6 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point7 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
+            Point point8 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
+            Point point9 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
+            Point point10 = point0;
 
-            neVicin = new Point[11] { center, center1, center2, center3, center4, center5, center6, center7, center8, center9, center10 };
+            neVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point10 };
         }
 
         //Sets vicinity northwest polygon coordinates
         void Calc_NW_Region()
         {
             // This mirrors the northeast sector by subtracting the x offsets.
-            Point center = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
-            Point center1 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
-            Point center2 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
-            Point center3 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
-            Point center4 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
-            Point center5 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point0 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
+            Point point1 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
+            Point point2 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
+            Point point3 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
+            Point point4 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
+            Point point5 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
 
-            Point center6 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center7 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
-            Point center8 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
-            Point center9 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
-            Point center10 = center;
+            Point point6 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point7 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
+            Point point8 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
+            Point point9 = new Point(flashMapBox.Width / 2 - (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 - (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
+            Point point10 = point0;
 
-            nwVicin = new Point[11] { center, center1, center2, center3, center4, center5, center6, center7, center8, center9, center10 };
+            nwVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point10 };
         }
 
         //Sets vicinity southeast polygon coordinates
@@ -479,20 +479,20 @@ namespace VelvoBex
         {
             // This mirrors the northeast sector by adding the y offsets, so the points lie below
             // the centre.
-            Point center = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
-            Point center1 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
-            Point center2 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
-            Point center3 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
-            Point center4 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
-            Point center5 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point0 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
+            Point point1 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5)));
+            Point point2 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
+            Point point3 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
+            Point point4 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
+            Point point5 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.vRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
 
-            Point center6 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
-            Point center7 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
-            Point center8 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
-            Point center9 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
-            Point center10 = center;
+            Point point6 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5)));
+            Point point7 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75)));
+            Point point8 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 45)));
+            Point point9 = new Point(flashMapBox.Width / 2 + (Calc_Adj(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)), flashMapBox.Width / 2 + (Calc_Opp(btdConfiguration.ohRange * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25)));
+            Point point10 = point0;
                 
-            seVicin = new Point[11] { center, center1, center2, center3, center4, center5, center6, center7, center8, center9, center10 };
+            seVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point10 };
         }
 
         /// <summary>

@@ -18,33 +18,33 @@ namespace VelvoBex
             // Every region uses Width / 2 for both x and y of the centre, so the map is treated as
             // square and Height is never read. Adding the Calc_Opp term moves the point down the
             // screen, which is south, because Windows Forms y grows downward.
-            Point ohInnerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
             // Worked example: with Width 400, dRange 100 and vRange 50, the radius is 50 * 400 / 2
             // / 100 = 100 px. The multiplication comes before the divisions, so less is lost if
             // the ranges are integers.
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+            Point point3 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+            Point point4 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point5 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point6 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+            Point point7 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+            Point point8 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
 
             // Element order is the drawing order: outer arc first, then the inner arc in reverse.
             // Reordering the elements would make the outline cross itself.
-            swVicin = new Point[11] { ohInnerAngle, innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, ohInnerAngle };
+            swVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -54,31 +54,31 @@ namespace VelvoBex
         private void Calc_N_Region()
         {
             // Subtracting the Calc_Opp term places the point above the centre, which is north.
-            Point ohInnerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
             flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
             // The due-north point is built directly as the centre x minus the radius in y, rather
             // than from an angle.
-            Point innerAngle50 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point3 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point point4 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point5 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
             // From here the points trace the ohRange arc right to left, so the outline returns to
             // its starting point.
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point6 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point7 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
             // Due north on the ohRange arc, built the same way as the vRange point above.
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point8 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
 
-            nVicin = new Point[11] { ohInnerAngle, innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, ohInnerAngle };
+            nVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -89,27 +89,27 @@ namespace VelvoBex
         {
             // This first point matches the first point of the south-west near zone, so the two
             // outlines share that corner.
-            Point ohInnerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
             flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
             // Due south is built directly as the centre x plus the radius in y.
-            Point innerAngle50 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point3 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point point4 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point5 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point6 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point7 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point8 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.ohRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
 
-            sVicin = new Point[11] { ohInnerAngle, innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, ohInnerAngle };
+            sVicin = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -119,30 +119,30 @@ namespace VelvoBex
         private void Calc_W_D_Region()
         {
             // This vRange point at 22.5 above west is both the start and the end of the array.
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
             // The outer points use the raw half-width without dividing by dRange, so they do not
             // change with the configured ranges.
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 11.25),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 11.25),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 11.25));
             // Due west on the outer arc is the left edge of the map at mid-height.
-            Point innerAngle25 = new Point(0, flashMapBox.Width / 2);
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 11.25),
+            Point point3 = new Point(0, flashMapBox.Width / 2);
+            Point point4 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 11.25),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 11.25));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point5 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point6 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+            Point point7 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
             // Due west on the inner arc sits vRange pixels left of the centre.
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, flashMapBox.Width / 2);
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+            Point point8 = new Point(flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, flashMapBox.Width / 2);
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
 
-            wDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            wDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -151,27 +151,27 @@ namespace VelvoBex
         /// </summary>
         private void Calc_E_D_Region()
         {
-            Point innerAngle = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point0 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point1 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 11.25),
+            Point point2 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 11.25),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 11.25));
             // Due east on the outer arc is the right edge of the map at mid-height, x = Width.
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 + (flashMapBox.Width / 2), flashMapBox.Width / 2);
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 11.25),
+            Point point3 = new Point(flashMapBox.Width / 2 + (flashMapBox.Width / 2), flashMapBox.Width / 2);
+            Point point4 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 11.25),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 11.25));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point5 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point6 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+            Point point7 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, flashMapBox.Width / 2);
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
+            Point point8 = new Point(flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, flashMapBox.Width / 2);
+            Point point9 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 11.25));
 
-            eDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            eDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -182,28 +182,28 @@ namespace VelvoBex
         {
             // The 67.5 and 22.5 edges are shared with the north and east zones, so those
             // boundaries line up between regions.
-            Point innerAngle = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 56.25),
+            Point point2 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 56.25),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 56.25));
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 45),
+            Point point3 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 45),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 45));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 33.75),
+            Point point4 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 33.75),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 33.75));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point5 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point6 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+            Point point7 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+            Point point8 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+            Point point9 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
 
-            neDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            neDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -212,28 +212,28 @@ namespace VelvoBex
         /// </summary>
         private void Calc_NW_D_Region()
         {
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 56.25),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 56.25),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 56.25));
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 45),
+            Point point3 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 45),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 45));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 33.75),
+            Point point4 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 33.75),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 33.75));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point5 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point6 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+            Point point7 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+            Point point8 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
 
-            nwDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            nwDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -242,28 +242,28 @@ namespace VelvoBex
         /// </summary>
         private void Calc_SE_D_Region()
         {
-            Point innerAngle = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 56.25),
+            Point point2 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 56.25),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 56.25));
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 45),
+            Point point3 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 45),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 45));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 33.75),
+            Point point4 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 33.75),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 33.75));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point5 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point6 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+            Point point7 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+            Point point8 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+            Point point9 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
 
-            seDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            seDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -272,29 +272,29 @@ namespace VelvoBex
         /// </summary>
         private void Calc_SW_D_Region()
         {
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 56.25),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 56.25),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 56.25));
-            Point innerAngle25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 45),
+            Point point3 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 45),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 45));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 33.75),
+            Point point4 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 33.75),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 33.75));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
+            Point point5 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 22.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
+            Point point6 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 22.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
+            Point point7 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 33.75));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
+            Point point8 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 45));
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25),
                  flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 56.25));
 
             // Only assigns swDist. The near south-west outline is held separately in swVicin.
-            swDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            swDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
 
         }
 
@@ -304,27 +304,27 @@ namespace VelvoBex
         /// </summary>
         private void Calc_N_D_Region()
         {
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 78.75),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 78.75));
             // Due north on the outer arc is the top edge of the map at mid-width.
-            Point innerAngle25 = new Point(flashMapBox.Width / 2, 0);
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 78.75),
+            Point point3 = new Point(flashMapBox.Width / 2, 0);
+            Point point4 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 78.75));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point5 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point6 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point7 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point8 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 - (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 - Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
 
-            nDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            nDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
@@ -333,27 +333,27 @@ namespace VelvoBex
         /// </summary>
         private void Calc_S_D_Region()
         {
-            Point innerAngle = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point0 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle75 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point1 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle50 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 78.75),
+            Point point2 = new Point(flashMapBox.Width / 2 - Calc_Adj((flashMapBox.Width / 2), 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 78.75));
             // Due south on the outer arc is the bottom edge of the map at mid-width.
-            Point innerAngle25 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (flashMapBox.Width / 2));
-            Point innerAngle0 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 78.75),
+            Point point3 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (flashMapBox.Width / 2));
+            Point point4 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 78.75));
-            Point innerAngle_25 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
+            Point point5 = new Point(flashMapBox.Width / 2 + Calc_Adj((flashMapBox.Width / 2), 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((flashMapBox.Width / 2), 67.5));
-            Point innerAngle_50 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
+            Point point6 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 67.5));
-            Point innerAngle_75 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point7 = new Point(flashMapBox.Width / 2 + Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
-            Point innerAngle_85 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
-            Point innerAngle_100 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
+            Point point8 = new Point(flashMapBox.Width / 2, flashMapBox.Width / 2 + (btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange);
+            Point point9 = new Point(flashMapBox.Width / 2 - Calc_Adj((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75),
                 flashMapBox.Width / 2 + Calc_Opp((btdConfiguration.vRange) * flashMapBox.Width / 2 / btdConfiguration.dRange, 78.75));
 
-            sDist = new Point[11] { innerAngle, innerAngle75, innerAngle50, innerAngle25, innerAngle0, innerAngle_25, innerAngle_50, innerAngle_75, innerAngle_85, innerAngle_100, innerAngle };
+            sDist = new Point[11] { point0, point1, point2, point3, point4, point5, point6, point7, point8, point9, point0 };
         }
 
         /// <summary>
