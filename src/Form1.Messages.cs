@@ -46,42 +46,42 @@ namespace VelvoBex
                             //CHECK IF IT IS A CONFIG PACKET
                             else if (data.Contains("BTD-CONFIG"))
                             {
-                                string[] p1 = data.Split(',');
-                                btdConfiguration.connected = Boolean.Parse(p1[1]);
-                                btdConfiguration.ohRange = Int32.Parse(p1[2]);
-                                btdConfiguration.vRange = Int32.Parse(p1[3]);
-                                btdConfiguration.dRange = Int32.Parse(p1[4]);
-                                btdConfiguration.dfFitted = Boolean.Parse(p1[5]);
-                                btdConfiguration.latitude = Double.Parse(p1[6], CultureInfo.InvariantCulture);
-                                btdConfiguration.longitude = Double.Parse(p1[7], CultureInfo.InvariantCulture);
-                                btdConfiguration.pSnrSens = Int32.Parse(p1[8]);
-                                btdConfiguration.sSnrSens = Int32.Parse(p1[9]);
-                                btdConfiguration.PSRatioSens = Int32.Parse(p1[10]);
-                                btdConfiguration.chargedRainSens = Int32.Parse(p1[11]);
-                                btdConfiguration.elecFieldSens = Int32.Parse(p1[12]);
-                                btdConfiguration.dfSens = Int32.Parse(p1[13]);
-                                btdConfiguration.vicinFlashPerWarning = Int32.Parse(p1[14]);
-                                btdConfiguration.distFlashPerWarning = Int32.Parse(p1[15]);
-                                btdConfiguration.warningDelayPeriod = Int32.Parse(p1[16]);
-                                btdConfiguration.selfTestRelayOnTime = Int32.Parse(p1[17]);
-                                btdConfiguration.selfTestRelayOffTime = Int32.Parse(p1[18]);
-                                btdConfiguration.relayMode = Int32.Parse(p1[19]);
-                                btdConfiguration.mode1WarningActiveOn = Int32.Parse(p1[20]);
-                                btdConfiguration.mode1WarningActiveOff = Int32.Parse(p1[21]);
-                                btdConfiguration.mode1WarningPersPeriod = Int32.Parse(p1[22]);
-                                btdConfiguration.mode1AlertActiveOn = Int32.Parse(p1[23]);
-                                btdConfiguration.mode1AlertActiveOff = Int32.Parse(p1[24]);
-                                btdConfiguration.mode1AlertPersPeriod = Int32.Parse(p1[25]);
-                                btdConfiguration.mode2WarningPersPeriod = Int32.Parse(p1[26]);
-                                btdConfiguration.mode2AlertPersPeriod = Int32.Parse(p1[27]);
-                                btdConfiguration.cancellationOpLimit = Int32.Parse(p1[28]);
-                                btdConfiguration.relayInactiveStartTime = DateTime.ParseExact(p1[29], "HHmmss", CultureInfo.InvariantCulture);
-                                btdConfiguration.relayInactiveStopTime = DateTime.ParseExact(p1[30], "HHmmss", CultureInfo.InvariantCulture);
-                                btdConfiguration.sensorID = Int32.Parse(p1[31]);
-                                btdConfiguration.adminHash = p1[32];
-                                btdConfiguration.configFlags = Byte.Parse(p1[33]);
-                                btdConfiguration.operatingMode = Int32.Parse(p1[34]);
-                                btdConfiguration.siteCorrection = Single.Parse(p1[35], CultureInfo.InvariantCulture);
+                                string[] fields = data.Split(',');
+                                btdConfiguration.connected = Boolean.Parse(fields[1]);
+                                btdConfiguration.ohRange = Int32.Parse(fields[2]);
+                                btdConfiguration.vRange = Int32.Parse(fields[3]);
+                                btdConfiguration.dRange = Int32.Parse(fields[4]);
+                                btdConfiguration.dfFitted = Boolean.Parse(fields[5]);
+                                btdConfiguration.latitude = Double.Parse(fields[6], CultureInfo.InvariantCulture);
+                                btdConfiguration.longitude = Double.Parse(fields[7], CultureInfo.InvariantCulture);
+                                btdConfiguration.pSnrSens = Int32.Parse(fields[8]);
+                                btdConfiguration.sSnrSens = Int32.Parse(fields[9]);
+                                btdConfiguration.PSRatioSens = Int32.Parse(fields[10]);
+                                btdConfiguration.chargedRainSens = Int32.Parse(fields[11]);
+                                btdConfiguration.elecFieldSens = Int32.Parse(fields[12]);
+                                btdConfiguration.dfSens = Int32.Parse(fields[13]);
+                                btdConfiguration.vicinFlashPerWarning = Int32.Parse(fields[14]);
+                                btdConfiguration.distFlashPerWarning = Int32.Parse(fields[15]);
+                                btdConfiguration.warningDelayPeriod = Int32.Parse(fields[16]);
+                                btdConfiguration.selfTestRelayOnTime = Int32.Parse(fields[17]);
+                                btdConfiguration.selfTestRelayOffTime = Int32.Parse(fields[18]);
+                                btdConfiguration.relayMode = Int32.Parse(fields[19]);
+                                btdConfiguration.mode1WarningActiveOn = Int32.Parse(fields[20]);
+                                btdConfiguration.mode1WarningActiveOff = Int32.Parse(fields[21]);
+                                btdConfiguration.mode1WarningPersPeriod = Int32.Parse(fields[22]);
+                                btdConfiguration.mode1AlertActiveOn = Int32.Parse(fields[23]);
+                                btdConfiguration.mode1AlertActiveOff = Int32.Parse(fields[24]);
+                                btdConfiguration.mode1AlertPersPeriod = Int32.Parse(fields[25]);
+                                btdConfiguration.mode2WarningPersPeriod = Int32.Parse(fields[26]);
+                                btdConfiguration.mode2AlertPersPeriod = Int32.Parse(fields[27]);
+                                btdConfiguration.cancellationOpLimit = Int32.Parse(fields[28]);
+                                btdConfiguration.relayInactiveStartTime = DateTime.ParseExact(fields[29], "HHmmss", CultureInfo.InvariantCulture);
+                                btdConfiguration.relayInactiveStopTime = DateTime.ParseExact(fields[30], "HHmmss", CultureInfo.InvariantCulture);
+                                btdConfiguration.sensorID = Int32.Parse(fields[31]);
+                                btdConfiguration.adminHash = fields[32];
+                                btdConfiguration.configFlags = Byte.Parse(fields[33]);
+                                btdConfiguration.operatingMode = Int32.Parse(fields[34]);
+                                btdConfiguration.siteCorrection = Single.Parse(fields[35], CultureInfo.InvariantCulture);
 
                                 Set_Admin_Controls();
                                 Handle_Config();
@@ -94,14 +94,14 @@ namespace VelvoBex
                             //CHECK FOR NON BUFFERED STATUS PACKET
                             else if (data.Contains("NFDATA"))
                             {
-                                string[] p1 = data.Split(',');
-                                DateTime btdClock = DateTime.ParseExact(p1[2] + p1[3], "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
+                                string[] fields = data.Split(',');
+                                DateTime btdClock = DateTime.ParseExact(fields[2] + fields[3], "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
                                 Check_BTD_Time(btdClock);
 
-                                btdConfiguration.operatingMode = Int32.Parse(p1[5]);
+                                btdConfiguration.operatingMode = Int32.Parse(fields[5]);
 
-                                int wa = Int32.Parse(p1[6]);
-                                int al = Int32.Parse(p1[7]);
+                                int wa = Int32.Parse(fields[6]);
+                                int al = Int32.Parse(fields[7]);
                                 if (wa == 1) warningActive = true;
                                 else warningActive = false;
                                 if (al == 1) alertActive = true;
@@ -118,53 +118,51 @@ namespace VelvoBex
                                     Clear_Admin_Button();                                    
                                 }
 
-                                systemStatus.system = Int32.Parse(p1[8]);
-                                systemStatus.bsStatus = Int32.Parse(p1[9], NumberStyles.HexNumber);
-                                systemStatus.pridelioStatus = Int32.Parse(p1[10], NumberStyles.HexNumber);
-                                systemStatus.bcbStatus = Int32.Parse(p1[11], NumberStyles.HexNumber);
-                                systemStatus.dfStatus = Int32.Parse(p1[12], NumberStyles.HexNumber);
-                                systemStatus.wasStatus = Int32.Parse(p1[13], NumberStyles.HexNumber);
+                                systemStatus.system = Int32.Parse(fields[8]);
+                                systemStatus.bsStatus = Int32.Parse(fields[9], NumberStyles.HexNumber);
+                                systemStatus.pridelioStatus = Int32.Parse(fields[10], NumberStyles.HexNumber);
+                                systemStatus.bcbStatus = Int32.Parse(fields[11], NumberStyles.HexNumber);
+                                systemStatus.dfStatus = Int32.Parse(fields[12], NumberStyles.HexNumber);
+                                systemStatus.wasStatus = Int32.Parse(fields[13], NumberStyles.HexNumber);
                             }
                             //CHECK FOR NORMAL BUFFERED DATA PACKET
                             else if (data.Contains("FDATA"))
                             {
-                                string[] p1 = data.Split(',');
-                                DateTime btdClock = DateTime.ParseExact(p1[2] + p1[3], "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
+                                string[] fields = data.Split(',');
+                                DateTime btdClock = DateTime.ParseExact(fields[2] + fields[3], "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
                                 Check_BTD_Time(btdClock);
-                                btdConfiguration.configFlags = Byte.Parse(p1[4]);
-                                int fc = Int32.Parse(p1[5]);
-                                int bc = Int32.Parse(p1[6]); //bc is buffer content, not currently used though
-                                int ef = Int32.Parse(p1[7]);
-                                systemStatus.system = Int32.Parse(p1[8]);
-                                systemStatus.bsStatus = Int32.Parse(p1[9], NumberStyles.HexNumber);
-                                systemStatus.pridelioStatus = Int32.Parse(p1[10], NumberStyles.HexNumber);
-                                systemStatus.bcbStatus = Int32.Parse(p1[11], NumberStyles.HexNumber);
-                                systemStatus.dfStatus = Int32.Parse(p1[12], NumberStyles.HexNumber);
-                                systemStatus.wasStatus = Int32.Parse(p1[13], NumberStyles.HexNumber);
-
-                                byte ef1;
+                                btdConfiguration.configFlags = Byte.Parse(fields[4]);
+                                int fc = Int32.Parse(fields[5]);
+                                int bc = Int32.Parse(fields[6]); //bc is buffer content, not currently used though
+                                int ef = Int32.Parse(fields[7]);
+                                systemStatus.system = Int32.Parse(fields[8]);
+                                systemStatus.bsStatus = Int32.Parse(fields[9], NumberStyles.HexNumber);
+                                systemStatus.pridelioStatus = Int32.Parse(fields[10], NumberStyles.HexNumber);
+                                systemStatus.bcbStatus = Int32.Parse(fields[11], NumberStyles.HexNumber);
+                                systemStatus.dfStatus = Int32.Parse(fields[12], NumberStyles.HexNumber);
+                                systemStatus.wasStatus = Int32.Parse(fields[13], NumberStyles.HexNumber);
 
                                 if (fc > 0)
                                 {
-                                    FlashInfoStruct[] buff1 = new FlashInfoStruct[fc];
-                                    var a = 14;
+                                    FlashInfoStruct[] flashes = new FlashInfoStruct[fc];
+                                    var index = 14;
                                     for (int i = 0; i < fc; i++)
                                     {
-                                        string d2 = p1[a];
-                                        a++;
-                                        string t2 = p1[a];
-                                        a++;
-                                        buff1[i].flashTime = DateTime.ParseExact(d2 + t2, "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
-                                        buff1[i].flashCentisec = Int32.Parse(p1[a]);
-                                        a++;
-                                        buff1[i].flashDistance = Int32.Parse(p1[a]);
-                                        a++;
-                                        buff1[i].flashDirection = Int32.Parse(p1[a]);
-                                        a++;
-                                        if (buff1[i].flashDistance <= btdConfiguration.dRange)
+                                        string date = fields[index];
+                                        index++;
+                                        string time = fields[index];
+                                        index++;
+                                        flashes[i].flashTime = DateTime.ParseExact(date + time, "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
+                                        flashes[i].flashCentisec = Int32.Parse(fields[index]);
+                                        index++;
+                                        flashes[i].flashDistance = Int32.Parse(fields[index]);
+                                        index++;
+                                        flashes[i].flashDirection = Int32.Parse(fields[index]);
+                                        index++;
+                                        if (flashes[i].flashDistance <= btdConfiguration.dRange)
                                         {
-                                            int dist = buff1[i].flashDistance;
-                                            int dir = buff1[i].flashDirection;
+                                            int dist = flashes[i].flashDistance;
+                                            int dir = flashes[i].flashDirection;
                                             string bText = "";
                                             
                                             //distUnitIndex = 0 corresponds to KM distance unit currently slected by user
@@ -182,8 +180,8 @@ namespace VelvoBex
                                                         bText += dir + "° ";
                                                     }
 
-                                                    Activity_Text(bText + buff1[i].flashTime.ToShortDateString() + " " +
-                                                                        buff1[i].flashTime.ToLongTimeString());
+                                                    Activity_Text(bText + flashes[i].flashTime.ToShortDateString() + " " +
+                                                                        flashes[i].flashTime.ToLongTimeString());
                                                 }
                                                 else if (dist <= btdConfiguration.vRange)
                                                 {
@@ -198,8 +196,8 @@ namespace VelvoBex
                                                         bText += dir + "° ";
                                                     }
 
-                                                    Activity_Text(bText + buff1[i].flashTime.ToShortDateString() + " " +
-                                                                            buff1[i].flashTime.ToLongTimeString());
+                                                    Activity_Text(bText + flashes[i].flashTime.ToShortDateString() + " " +
+                                                                            flashes[i].flashTime.ToLongTimeString());
 
                                                 }
                                                 else if (dist <= btdConfiguration.dRange)
@@ -215,8 +213,8 @@ namespace VelvoBex
                                                         bText += dir + "° ";
                                                     }
 
-                                                    Activity_Text(bText + buff1[i].flashTime.ToShortDateString() + " " +
-                                                                            buff1[i].flashTime.ToLongTimeString());
+                                                    Activity_Text(bText + flashes[i].flashTime.ToShortDateString() + " " +
+                                                                            flashes[i].flashTime.ToLongTimeString());
                                                 }
                                             }
                                             //distUnitIndex = 1 corresponds to the miles distance unit currently slected by user
@@ -234,8 +232,8 @@ namespace VelvoBex
                                                         bText += dir + "° ";
                                                     }
 
-                                                    Activity_Text(bText + buff1[i].flashTime.ToShortDateString() + " " +
-                                                               buff1[i].flashTime.ToLongTimeString());
+                                                    Activity_Text(bText + flashes[i].flashTime.ToShortDateString() + " " +
+                                                               flashes[i].flashTime.ToLongTimeString());
                                                 }
                                                 else if (dist <= btdConfiguration.vRange)
                                                 {
@@ -249,8 +247,8 @@ namespace VelvoBex
                                                         bText += dir + "° ";
                                                     }
 
-                                                    Activity_Text(bText + buff1[i].flashTime.ToShortDateString() + " " +
-                                                                            buff1[i].flashTime.ToLongTimeString());
+                                                    Activity_Text(bText + flashes[i].flashTime.ToShortDateString() + " " +
+                                                                            flashes[i].flashTime.ToLongTimeString());
 
                                                 }
                                                 else if (dist <= btdConfiguration.dRange)
@@ -265,27 +263,25 @@ namespace VelvoBex
                                                         bText += dir + "° ";
                                                     }
 
-                                                    Activity_Text(bText + buff1[i].flashTime.ToShortDateString() + " " +
-                                                                            buff1[i].flashTime.ToLongTimeString());
+                                                    Activity_Text(bText + flashes[i].flashTime.ToShortDateString() + " " +
+                                                                            flashes[i].flashTime.ToLongTimeString());
                                                 }
                                             }
-                                            buff1[i].flashTime = DateTime.Now; //Just change flashtime to current system time, fast enough for plotting 
+                                            flashes[i].flashTime = DateTime.Now; //Just change flashtime to current system time, fast enough for plotting 
                                             //Record flash locations/info for map display
-                                            flashQ.Enqueue(buff1[i]);
+                                            flashQ.Enqueue(flashes[i]);
                                         }
                                     }
                                 }
-                                ef1 = (byte)ef;
-
-                                if ((ef1 & 1) != 0)
+                                if ((ef & 1) != 0)
                                 {
                                     Activity_Text(Read_Lang_DB("warning") + " - " + Read_Lang_DB("strongElec") + ": " + btdClock.ToShortDateString() + " " + btdClock.ToLongTimeString());
                                 }
-                                if ((ef1 & 2) != 0)
+                                if ((ef & 2) != 0)
                                 {
                                     Activity_Text(Read_Lang_DB("warning") + " - " + Read_Lang_DB("chargedRain") + ": " + btdClock.ToShortDateString() + " " + btdClock.ToLongTimeString());
                                 }
-                                if ((ef1 & 4) != 0)
+                                if ((ef & 4) != 0)
                                 {
                                     Activity_Text(Read_Lang_DB("warning") + " - " + Read_Lang_DB("strongElec") + " & " + Read_Lang_DB("chargedRain") + ": " + btdClock.ToShortDateString() + " " + btdClock.ToLongTimeString());
                                 }
@@ -294,25 +290,25 @@ namespace VelvoBex
                             //CHECK IF IT IS A STATUS PACKET
                             else if (data.Contains("STATUS:"))
                             {
-                                string[] p1 = data.Split(',');
-                                DateTime btdClock = DateTime.ParseExact(p1[2] + p1[3], "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
+                                string[] fields = data.Split(',');
+                                DateTime btdClock = DateTime.ParseExact(fields[2] + fields[3], "dd/MM/yyHH:mm:ss", CultureInfo.InvariantCulture);
                                 Check_BTD_Time(btdClock);
-                                btdConfiguration.operatingMode = Int32.Parse(p1[5]);
-                                systemStatus.bsStatus = Int32.Parse(p1[6], NumberStyles.HexNumber);
-                                systemStatus.pridelioStatus = Int32.Parse(p1[7], NumberStyles.HexNumber);
-                                systemStatus.bcbStatus = Int32.Parse(p1[8], NumberStyles.HexNumber);
-                                systemStatus.dfStatus = Int32.Parse(p1[9], NumberStyles.HexNumber);
-                                systemStatus.rmStatus = Int32.Parse(p1[10], NumberStyles.HexNumber);
-                                systemStatus.wasStatus = Int32.Parse(p1[11], NumberStyles.HexNumber);
+                                btdConfiguration.operatingMode = Int32.Parse(fields[5]);
+                                systemStatus.bsStatus = Int32.Parse(fields[6], NumberStyles.HexNumber);
+                                systemStatus.pridelioStatus = Int32.Parse(fields[7], NumberStyles.HexNumber);
+                                systemStatus.bcbStatus = Int32.Parse(fields[8], NumberStyles.HexNumber);
+                                systemStatus.dfStatus = Int32.Parse(fields[9], NumberStyles.HexNumber);
+                                systemStatus.rmStatus = Int32.Parse(fields[10], NumberStyles.HexNumber);
+                                systemStatus.wasStatus = Int32.Parse(fields[11], NumberStyles.HexNumber);
                             }
                             //CHECK IF IT IS A DISTANCE PACKET
                             else if (data.Contains("DIST"))
                             {
                                 //Packet has the form: "DIST,n,n,n$"
-                                string[] p1 = data.Split(',');
-                                int o = Int32.Parse(p1[1]) / 100;
-                                int v = Int32.Parse(p1[2]) / 100;
-                                int d = Int32.Parse(p1[3]) / 100;
+                                string[] fields = data.Split(',');
+                                int o = Int32.Parse(fields[1]) / 100;
+                                int v = Int32.Parse(fields[2]) / 100;
+                                int d = Int32.Parse(fields[3]) / 100;
 
                                 distantRangeNum.Value = distantRangeNum.Maximum;
                                 vicinityRangeNum.Value = vicinityRangeNum.Maximum;
@@ -334,8 +330,8 @@ namespace VelvoBex
                             else if (data.Contains("WARNING"))
                             {
 
-                                string[] p1 = data.Split(',');
-                                if (p1[2] == "1")
+                                string[] fields = data.Split(',');
+                                if (fields[2] == "1")
                                 {
                                     alertActive = true;
                                     if (adminEnabled)
@@ -344,7 +340,7 @@ namespace VelvoBex
                                     }
                                     if (clientConfiguration.jumpToFrontEnabled && !alertSnooze) Jump_To_Front();
                                 }
-                                else if (p1[2] == "0")
+                                else if (fields[2] == "0")
                                 {
                                     alertActive = false;
                                     if (adminEnabled)
@@ -352,7 +348,7 @@ namespace VelvoBex
                                         Clear_Admin_Button();
                                     }
                                 }
-                                if (p1[3] == "1")
+                                if (fields[3] == "1")
                                 {
                                     warningActive = true;
                                     if (adminEnabled)
@@ -362,7 +358,7 @@ namespace VelvoBex
                                     if (clientConfiguration.jumpToFrontEnabled && !warningSnooze)
                                         Jump_To_Front();
                                 }
-                                else if (p1[3] == "0")
+                                else if (fields[3] == "0")
                                 {
                                     warningActive = false;
                                     if ((adminEnabled) && !alertActive)
@@ -382,12 +378,12 @@ namespace VelvoBex
                             }
                             else if (data.Contains("ACK"))
                             {
-                                string[] p1 = data.Split(',');
-                                int comID = Int32.Parse(p1[1]);
-                                int ackID = Int32.Parse(p1[2]);
-                                int ackData1 = Int32.Parse(p1[3]);
-                                int ackData2 = Int32.Parse(p1[4]);
-                                btdConfiguration.operatingMode = Int32.Parse(p1[6]);
+                                string[] fields = data.Split(',');
+                                int comID = Int32.Parse(fields[1]);
+                                int ackID = Int32.Parse(fields[2]);
+                                int ackData1 = Int32.Parse(fields[3]);
+                                int ackData2 = Int32.Parse(fields[4]);
+                                btdConfiguration.operatingMode = Int32.Parse(fields[6]);
 
                                 if (ackID == 6)
                                 {
@@ -425,9 +421,9 @@ namespace VelvoBex
                             }
                             else if (data.Contains("LOCATION"))
                             {
-                                string[] p1 = data.Split(',');
-                                btdConfiguration.latitude = Double.Parse(p1[1], CultureInfo.InvariantCulture);
-                                btdConfiguration.longitude = Double.Parse(p1[2], CultureInfo.InvariantCulture);
+                                string[] fields = data.Split(',');
+                                btdConfiguration.latitude = Double.Parse(fields[1], CultureInfo.InvariantCulture);
+                                btdConfiguration.longitude = Double.Parse(fields[2], CultureInfo.InvariantCulture);
 
                                 Set_Admin_Controls();
                                 Load_Map(true);
@@ -435,15 +431,14 @@ namespace VelvoBex
                             }
                             else if (data.Contains("PASSWORD"))
                             {
-                                string[] p1 = data.Split(',');
-                                var tempPass = p1[1].Substring(0, 44);
-                                btdConfiguration.adminHash = tempPass;
+                                string[] fields = data.Split(',');
+                                btdConfiguration.adminHash = fields[1].Substring(0, 44);
                             }
                             else if (data.Contains("RTC"))
                             {
                                 if (adminEnabled) MessageBox.Show(Read_Lang_DB("timeSet"), Read_Lang_DB("attention"));
-                                string[] p1 = data.Split(',');
-                                DateTime btdClock = DateTime.ParseExact(p1[1] + p1[2], "dd/MM/yyHH:mm:ss.fff", CultureInfo.InvariantCulture);
+                                string[] fields = data.Split(',');
+                                DateTime btdClock = DateTime.ParseExact(fields[1] + fields[2], "dd/MM/yyHH:mm:ss.fff", CultureInfo.InvariantCulture);
                                 Check_BTD_Time(btdClock);
                             }
                             else if (data.Contains("HEARTBEAT"))
@@ -482,9 +477,7 @@ namespace VelvoBex
                             {
                                 if (adminEnabled)
                                 {
-                                    string bear = data.Substring(7, 4);
-                                    Int32 testBear = Int32.Parse(bear);
-                                    Show_DF_Form(testBear);
+                                    Show_DF_Form(Int32.Parse(data.Substring(7, 4)));
                                 }
                             }
                         }
@@ -628,13 +621,13 @@ namespace VelvoBex
         {
             activityMonitor.Restart();
             //Activity log limited to the most recent thousand lines of activity
-            int lb = 1000;
+            int maxLines = 1000;
             string[] lines = activityLog.Lines;
-            int l = lines.Length;
+            int lineCount = lines.Length;
 
-            if (l > (lb - 1))
+            if (lineCount > (maxLines - 1))
             {
-                var outMessage = lines.Skip(l - (lb - 1));
+                var outMessage = lines.Skip(lineCount - (maxLines - 1));
                 activityLog.Lines = outMessage.ToArray();
             }
 
@@ -690,9 +683,9 @@ namespace VelvoBex
             preBuff.CopyTo(buff, 0);
             userInput.CopyTo(buff, preBuff.Length);
 
-            using (var Hash = new SHA256Managed())
+            using (var hasher = new SHA256Managed())
             {
-                hash = Hash.ComputeHash(buff);
+                hash = hasher.ComputeHash(buff);
             }
 
             return Convert.ToBase64String(hash); //First 44 are the password
@@ -745,11 +738,11 @@ namespace VelvoBex
                 if (init) //If the system is initialising or the range has changed
                 {
                     Mapping flashMap = new Mapping();
-                    string x = flashMap.Map_String(btdConfiguration.latitude,
+                    string mapUrl = flashMap.Map_String(btdConfiguration.latitude,
                         btdConfiguration.longitude, btdConfiguration.dRange/100, rm);
                     try
                     {                        
-                        flashMapBox.Load(x);
+                        flashMapBox.Load(mapUrl);
                         if (!Directory.Exists(extraFilesPath))
                         {
                             Directory.CreateDirectory(extraFilesPath);
@@ -772,11 +765,11 @@ namespace VelvoBex
                     else
                     {
                         Mapping flashMap = new Mapping();
-                        string x = flashMap.Map_String(btdConfiguration.latitude,
+                        string mapUrl = flashMap.Map_String(btdConfiguration.latitude,
                             btdConfiguration.longitude, btdConfiguration.dRange/100, rm);
                         try
                         {
-                            flashMapBox.Load(x);
+                            flashMapBox.Load(mapUrl);
                             if (!Directory.Exists(extraFilesPath))
                             {
                                 Directory.CreateDirectory(extraFilesPath);
