@@ -15,9 +15,9 @@ namespace VelvoBex
             // Byte 3 carries the running message number, and every 16-bit field after it is
             // written low byte first.
             Byte[] command = new Byte[50];
-            command[0] = (Byte)2;
-            command[1] = (Byte)5;
-            command[2] = (Byte)0;
+            command[0] = 2;
+            command[1] = 5;
+            command[2] = 0;
             command[3] = messageNum;
             // messageNum is a Byte, so it wraps from 255 back to 0.
             messageNum++;
@@ -60,15 +60,15 @@ namespace VelvoBex
             command[7] = (Byte)((vic >> 8) & 0xFF);
             command[8] = (Byte)(dist & 0xFF);
             command[9] = (Byte)((dist >> 8) & 0xFF);
-            command[10] = (Byte)5;  // TSU Critical
-            command[11] = (Byte)5;  // TSU Extreme
-            command[12] = (Byte)5;  // TSU Severe
-            command[13] = (Byte)5;  // TSU Noise
-            command[14] = (Byte)5;  // TSU Unclassified
+            command[10] = 5;  // TSU Critical
+            command[11] = 5;  // TSU Extreme
+            command[12] = 5;  // TSU Severe
+            command[13] = 5;  // TSU Noise
+            command[14] = 5;  // TSU Unclassified
             // The list index is 0-based but the device counts flashes from 1, so the index is sent
             // plus one. Set_Admin_Controls subtracts the same 1 when reading it back.
             command[15] = (Byte)(vicinityWarningFlashes.SelectedIndex + 1);
-            // Distant flashes are sent as the raw list index with no offset, matching line 298.
+            // Distant flashes are sent as the raw list index, as Set_Admin_Controls reads them back.
             command[16] = (Byte)distantWarningFlashes.SelectedIndex;
             // The spinner is in minutes and the device takes seconds. For example, 5 minutes is
             // sent as 300.
@@ -78,11 +78,11 @@ namespace VelvoBex
             // Relay mode is 1 or 2 on the wire, and any state other than mode 1 sends 2.
             if (relayMode1.Checked)
             {
-                command[19] = (Byte)1;
+                command[19] = 1;
             }
             else
             {
-                command[19] = (Byte)2;
+                command[19] = 2;
             }
             int wonT;
             int woffT;
@@ -141,10 +141,10 @@ namespace VelvoBex
             command[43] = (Byte)((seOn >> 8) & 0xFF);
             command[44] = (Byte)(seOff & 0xFF);
             command[45] = (Byte)((seOff >> 8) & 0xFF);
-            command[46] = (Byte)0;  // Reserved 1 and 2
-            command[47] = (Byte)0;
-            command[48] = (Byte)0;
-            command[49] = (Byte)0;
+            command[46] = 0;  // Reserved 1 and 2
+            command[47] = 0;
+            command[48] = 0;
+            command[49] = 0;
             Send_Command(command);
         }
 
@@ -236,8 +236,8 @@ namespace VelvoBex
         /// </summary>
         private void Set_Admin_Controls()
         {
-            int id;
-            System.Double dd;
+            int range;
+            double miles;
 
             try
             {
@@ -253,38 +253,38 @@ namespace VelvoBex
                     // Stored ranges are in hundredths of a km, so 1600 shows as 16 km. Each value
                     // is clamped to the spinner's limits because setting NumericUpDown.Value
                     // outside Minimum and Maximum throws.
-                    id = btdConfiguration.ohRange / 100;
-                    if (id > overheadRangeNum.Maximum) id = (int)overheadRangeNum.Maximum;
-                    if (id < overheadRangeNum.Minimum) id = (int)overheadRangeNum.Minimum;
-                    overheadRangeNum.Value = id;
-                    id = btdConfiguration.vRange / 100;
-                    if (id > vicinityRangeNum.Maximum) id = (int)vicinityRangeNum.Maximum;
-                    if (id < vicinityRangeNum.Minimum) id = (int)vicinityRangeNum.Minimum;
-                    vicinityRangeNum.Value = id;
-                    id = btdConfiguration.dRange / 100;
-                    if (id > distantRangeNum.Maximum) id = (int)distantRangeNum.Maximum;
-                    if (id < distantRangeNum.Minimum) id = (int)distantRangeNum.Minimum;
-                    distantRangeNum.Value = id;
+                    range = btdConfiguration.ohRange / 100;
+                    if (range > overheadRangeNum.Maximum) range = (int)overheadRangeNum.Maximum;
+                    if (range < overheadRangeNum.Minimum) range = (int)overheadRangeNum.Minimum;
+                    overheadRangeNum.Value = range;
+                    range = btdConfiguration.vRange / 100;
+                    if (range > vicinityRangeNum.Maximum) range = (int)vicinityRangeNum.Maximum;
+                    if (range < vicinityRangeNum.Minimum) range = (int)vicinityRangeNum.Minimum;
+                    vicinityRangeNum.Value = range;
+                    range = btdConfiguration.dRange / 100;
+                    if (range > distantRangeNum.Maximum) range = (int)distantRangeNum.Maximum;
+                    if (range < distantRangeNum.Minimum) range = (int)distantRangeNum.Minimum;
+                    distantRangeNum.Value = range;
                 }
                 else
                 {
                     // For miles, the stored value is divided by 160.934 and rounded. For example,
                     // 1600 gives 9.94, which shows as 10 miles.
-                    dd = DM_To_Miles(btdConfiguration.ohRange);
-                    id = (int)(Math.Round(dd));
-                    if (id > overheadRangeNum.Maximum) id = (int)overheadRangeNum.Maximum;
-                    if (id < overheadRangeNum.Minimum) id = (int)overheadRangeNum.Minimum;
-                    overheadRangeNum.Value = id;
-                    dd = DM_To_Miles(btdConfiguration.vRange);
-                    id = (int)(Math.Round(dd));
-                    if (id > vicinityRangeNum.Maximum) id = (int)vicinityRangeNum.Maximum;
-                    if (id < vicinityRangeNum.Minimum) id = (int)vicinityRangeNum.Minimum;
-                    vicinityRangeNum.Value = id;
-                    dd = DM_To_Miles(btdConfiguration.dRange);
-                    id = (int)(Math.Round(dd));
-                    if (id > distantRangeNum.Maximum) id = (int)distantRangeNum.Maximum;
-                    if (id < distantRangeNum.Minimum) id = (int)distantRangeNum.Minimum;
-                    distantRangeNum.Value = id;
+                    miles = DM_To_Miles(btdConfiguration.ohRange);
+                    range = (int)(Math.Round(miles));
+                    if (range > overheadRangeNum.Maximum) range = (int)overheadRangeNum.Maximum;
+                    if (range < overheadRangeNum.Minimum) range = (int)overheadRangeNum.Minimum;
+                    overheadRangeNum.Value = range;
+                    miles = DM_To_Miles(btdConfiguration.vRange);
+                    range = (int)(Math.Round(miles));
+                    if (range > vicinityRangeNum.Maximum) range = (int)vicinityRangeNum.Maximum;
+                    if (range < vicinityRangeNum.Minimum) range = (int)vicinityRangeNum.Minimum;
+                    vicinityRangeNum.Value = range;
+                    miles = DM_To_Miles(btdConfiguration.dRange);
+                    range = (int)(Math.Round(miles));
+                    if (range > distantRangeNum.Maximum) range = (int)distantRangeNum.Maximum;
+                    if (range < distantRangeNum.Minimum) range = (int)distantRangeNum.Minimum;
+                    distantRangeNum.Value = range;
                 }
                 latitudeBox.Text = btdConfiguration.latitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 longitudeBox.Text = btdConfiguration.longitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -643,7 +643,7 @@ namespace VelvoBex
 
         private double Miles_To_DM(int miles)
         {
-            return ((int)Math.Round(((double)(miles * 160.934))));
+            return ((int)Math.Round(miles * 160.934));
         }
 
         private void activityLog_DoubleClick(object sender, EventArgs e)
@@ -819,13 +819,13 @@ namespace VelvoBex
         /// </summary>
         private void calcSiteCorrectionButton_Click(object sender, EventArgs e)
         {
-            double test = 0;
-            int testA = 0;
-            int testR = 0;
+            double relativeError = 0;
+            int actual = 0;
+            int reported = 0;
             try
             {
-                testA = Int32.Parse(scA.Text, System.Globalization.CultureInfo.InvariantCulture);
-                testR = Int32.Parse(scR.Text, System.Globalization.CultureInfo.InvariantCulture);
+                actual = Int32.Parse(scA.Text, System.Globalization.CultureInfo.InvariantCulture);
+                reported = Int32.Parse(scR.Text, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -835,7 +835,7 @@ namespace VelvoBex
             // The reported distance may not exceed the 35 km or 22 mile range limit.
             if (clientConfiguration.distanceUnitIndex == 0)
             {
-                if (testR > 35)
+                if (reported > 35)
                 {
                     MessageBox.Show(Read_Lang_DB("reportedLargeKM"), Read_Lang_DB("attention"));
                     return;
@@ -843,7 +843,7 @@ namespace VelvoBex
             }
             else
             {
-                if (testR > 22)
+                if (reported > 22)
                 {
                     MessageBox.Show(Read_Lang_DB("reportedLargeMiles"), Read_Lang_DB("attention"));
                     return;
@@ -851,8 +851,8 @@ namespace VelvoBex
             }
             // The relative error (R - A) / A must lie between -50% and +100%. For example, A = 10
             // and R = 12 gives 0.2, which passes.
-            test = (double)(testR - testA) / testA;
-            if (test < -0.5 || test > 1.0)
+            relativeError = (double)(reported - actual) / actual;
+            if (relativeError < -0.5 || relativeError > 1.0)
             {
                 MessageBox.Show(Read_Lang_DB("scfError"), Read_Lang_DB("attention"));
                 return;
@@ -863,7 +863,7 @@ namespace VelvoBex
             // a current factor of 1.0 gives 0.5787.
             float calcSCF = ((float)siteCorrectionA) / ((float)siteCorrectionR);
             calcSCF = (float)Math.Pow(calcSCF, 3.0);
-            calcSCF = (float)(calcSCF * btdConfiguration.siteCorrection);
+            calcSCF = calcSCF * btdConfiguration.siteCorrection;
             // Only factors strictly between 0.01 and 100 are sent to the detector.
             if (calcSCF > 0.010 && calcSCF < 100.0)
             {
@@ -977,8 +977,7 @@ namespace VelvoBex
         }
         private void button2_Click(object sender, EventArgs e)
         {
-            string configRequest = "KICK_ADMIN$";
-            Byte[] byData = Encoding.ASCII.GetBytes(configRequest);
+            Byte[] byData = Encoding.ASCII.GetBytes("KICK_ADMIN$");
             serverStream.Write(byData, 0, byData.Length);
             serverStream.Flush();
         }
@@ -998,21 +997,21 @@ namespace VelvoBex
         private void button3_Click(object sender, EventArgs e)
         {
             Byte[] command = new Byte[5];
-            command[0] = (Byte)2;
-            command[1] = (Byte)7;
-            command[2] = (Byte)0;
-            command[3] = (Byte)0;
-            command[4] = (Byte)1;
+            command[0] = 2;
+            command[1] = 7;
+            command[2] = 0;
+            command[3] = 0;
+            command[4] = 1;
             Send_Command(command);
         }
 
         private void resetButton_Click(object sender, EventArgs e)
         {
             Byte[] command = new Byte[4];
-            command[0] = (Byte)2;
-            command[1] = (Byte)13;
-            command[2] = (Byte)0;
-            command[3] = (Byte)0;
+            command[0] = 2;
+            command[1] = 13;
+            command[2] = 0;
+            command[3] = 0;
             Send_Command(command);
         }
 
@@ -1022,14 +1021,14 @@ namespace VelvoBex
         private void Request_Eeprom(int index, int type)
         {
             Byte[] command = new Byte[8];
-            command[0] = (Byte)2;
-            command[1] = (Byte)14;
-            command[2] = (Byte)0;
-            command[3] = (Byte)0;
+            command[0] = 2;
+            command[1] = 14;
+            command[2] = 0;
+            command[3] = 0;
             command[4] = (Byte)index;
             command[5] = (Byte)type;
-            command[6] = (Byte)0;
-            command[7] = (Byte)0;
+            command[6] = 0;
+            command[7] = 0;
             Send_Command(command);
         }
 
@@ -1040,20 +1039,19 @@ namespace VelvoBex
         private void Set_SCF(float value)
         {
             Byte[] command = new Byte[12];
-            Byte[] t1 = new Byte[4];
-            t1 = BitConverter.GetBytes(value);
-            command[0] = (Byte)2;
-            command[1] = (Byte)44;
-            command[2] = (Byte)0;
-            command[3] = (Byte)0;
-            command[4] = t1[0];
-            command[5] = t1[1];
-            command[6] = t1[2];
-            command[7] = t1[3];
-            command[8] = (Byte)0;
-            command[9] = (Byte)0;
-            command[10] = (Byte)0;
-            command[11] = (Byte)0;
+            Byte[] valueBytes = BitConverter.GetBytes(value);
+            command[0] = 2;
+            command[1] = 44;
+            command[2] = 0;
+            command[3] = 0;
+            command[4] = valueBytes[0];
+            command[5] = valueBytes[1];
+            command[6] = valueBytes[2];
+            command[7] = valueBytes[3];
+            command[8] = 0;
+            command[9] = 0;
+            command[10] = 0;
+            command[11] = 0;
             Send_Command(command);
         }
 
@@ -1065,12 +1063,12 @@ namespace VelvoBex
         private void button4_Click(object sender, EventArgs e)
         {
             Byte[] command = new Byte[6];
-            command[0] = (Byte)2;
-            command[1] = (Byte)6;
-            command[2] = (Byte)0;
-            command[3] = (Byte)0;
-            command[4] = (Byte)0;
-            command[5] = (Byte)0;
+            command[0] = 2;
+            command[1] = 6;
+            command[2] = 0;
+            command[3] = 0;
+            command[4] = 0;
+            command[5] = 0;
             Send_Command(command);
         }
 
@@ -1120,16 +1118,16 @@ namespace VelvoBex
             {
                 // A value in the current user's Run key starts the program at Windows logon. The
                 // same value name must be used for both setting and deleting it.
-                Microsoft.Win32.RegistryKey r = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                r.SetValue("Lightning Works", exPath);
-                r.Close();
+                Microsoft.Win32.RegistryKey runKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                runKey.SetValue("Lightning Works", exPath);
+                runKey.Close();
             }
             else
             {
-                Microsoft.Win32.RegistryKey r = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                Microsoft.Win32.RegistryKey runKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                 // Passing false means no exception is thrown if the value is already absent.
-                r.DeleteValue("Lightning Works", false);
-                r.Close();
+                runKey.DeleteValue("Lightning Works", false);
+                runKey.Close();
             }
             Save_XML(false);
         }
@@ -1140,12 +1138,12 @@ namespace VelvoBex
             {
                 // verified by user.
                 Byte[] command = new Byte[6];
-                command[0] = (Byte)2;
-                command[1] = (Byte)17;
-                command[2] = (Byte)0;
-                command[3] = (Byte)0;
-                command[4] = (Byte)0;
-                command[5] = (Byte)0;
+                command[0] = 2;
+                command[1] = 17;
+                command[2] = 0;
+                command[3] = 0;
+                command[4] = 0;
+                command[5] = 0;
                 Send_Command(command);
                 //
                 // we need to delay here while the defaults are saved and then read back. Start a thread.
@@ -1158,11 +1156,11 @@ namespace VelvoBex
         {
             System.Threading.Thread.Sleep(500);
             Byte[] command = new Byte[6];
-            command[0] = (Byte)2;
+            command[0] = 2;
             // Command 4 asks the detector for its configuration so the new defaults are read back.
-            command[1] = (Byte)4;
-            command[2] = (Byte)0;
-            command[3] = (Byte)0;
+            command[1] = 4;
+            command[2] = 0;
+            command[3] = 0;
             Send_Command(command);
         }
     }
