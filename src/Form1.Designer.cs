@@ -12,16 +12,16 @@ namespace VelvoBex
             if (serverConnected.Text == Read_Lang_DB("connected"))
             {
                 string sendMessage = "SERVER-VERSION?$";
-                byte[] outStream2 = System.Text.Encoding.ASCII.GetBytes(sendMessage);
-                serverStream.Write(outStream2, 0, outStream2.Length);
+                byte[] outStream = System.Text.Encoding.ASCII.GetBytes(sendMessage);
+                serverStream.Write(outStream, 0, outStream.Length);
                 serverStream.Flush();
             }
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            about about2 = new about();
-            about2.Show();
+            about aboutForm = new about();
+            aboutForm.Show();
         }
 
         private void button5_Click(object sender, EventArgs e)
@@ -127,15 +127,15 @@ namespace VelvoBex
 
         private void Show_DF_Form(int currentValue)
         {
-            dfOffsetForm off = new dfOffsetForm(currentValue, clientConfiguration.language, langDBPath);
-            off.FormClosed += delegate
+            dfOffsetForm offsetForm = new dfOffsetForm(currentValue, clientConfiguration.language, langDBPath);
+            offsetForm.FormClosed += delegate
             {
-                if (off.newOffset != 360)
+                if (offsetForm.newOffset != 360)
                 {
-                    Send_DF_Offset_Set(off.newOffset);
+                    Send_DF_Offset_Set(offsetForm.newOffset);
                 }
             };
-            off.Show();
+            offsetForm.Show();
         }
 
         private void Send_DF_Offset_Get()
@@ -150,8 +150,7 @@ namespace VelvoBex
 
         private void Send_DF_Offset_Set(int offsetValue)
         {
-            string s = offsetValue.ToString();
-            byte[] offsetArray = System.Text.Encoding.ASCII.GetBytes(s);
+            byte[] offsetArray = System.Text.Encoding.ASCII.GetBytes(offsetValue.ToString());
             byte[] msg = new byte[13 + offsetArray.Length];
             msg[0] = 2;
             msg[1] = 38;
@@ -251,8 +250,8 @@ namespace VelvoBex
         private void button6_Click(object sender, EventArgs e)
         {
             string sendMessage = "Set_Clients$";
-            byte[] outStream2 = System.Text.Encoding.ASCII.GetBytes(sendMessage);
-            serverStream.Write(outStream2, 0, outStream2.Length);
+            byte[] outStream = System.Text.Encoding.ASCII.GetBytes(sendMessage);
+            serverStream.Write(outStream, 0, outStream.Length);
             serverStream.Flush();
         }
 
@@ -260,7 +259,7 @@ namespace VelvoBex
         {
             FlashInfoStruct newFlashInfo = default(FlashInfoStruct);
             newFlashInfo.flashCentisec = 0;
-            newFlashInfo.flashTime = DateTime.Now.AddMinutes(0.0);
+            newFlashInfo.flashTime = DateTime.Now;
             newFlashInfo.flashDistance = 3642;
             newFlashInfo.flashDirection = 223;
             flashQ.Enqueue(newFlashInfo);
@@ -275,16 +274,14 @@ namespace VelvoBex
         {
             int startPos = size * radius / btdConfiguration.dRange;
             ohStart = size - startPos;
-            int endPos = startPos * 2;
-            ohEnd = endPos;
+            ohEnd = startPos * 2;
         }
 
         private void calc_V(int radius, int size)
         {
             int startPos = size * radius / btdConfiguration.dRange;
             vStart = size - startPos;
-            int endPos = startPos * 2;
-            vEnd = endPos;
+            vEnd = startPos * 2;
         }
 
         private void Set_Labels()
@@ -579,16 +576,16 @@ namespace VelvoBex
                 clientConfiguration.distanceUnitIndex = 0;
                 clientConfiguration.autoStart = false;
                 clientConfiguration.autoStartMin = false;
-                string s = "<xml><autoAdmin>false</autoAdmin><language>English</language><warningEnabled>true</warningEnabled><warningSound>0</warningSound><warningSnoozeTime>10</warningSnoozeTime><alertEnabled>true</alertEnabled><alertSound>0</alertSound><alertSnoozeTime>10</alertSnoozeTime><jumpEnab" + "led>true</jumpEnabled><maxFlashes>1000</maxFlashes><maxFlashTime>60</maxFlashTime><distanceUnit>0</distanceUnit><autoStart>false</autoStart><autoStartMin>false</autoStartMin></xml>";
-                XmlDocument settings2 = new XmlDocument();
-                settings2.LoadXml(s);
-                settings2.Save(filepath);
+                string s = "<xml><autoAdmin>false</autoAdmin><language>English</language><warningEnabled>true</warningEnabled><warningSound>0</warningSound><warningSnoozeTime>10</warningSnoozeTime><alertEnabled>true</alertEnabled><alertSound>0</alertSound><alertSnoozeTime>10</alertSnoozeTime><jumpEnabled>true</jumpEnabled><maxFlashes>1000</maxFlashes><maxFlashTime>60</maxFlashTime><distanceUnit>0</distanceUnit><autoStart>false</autoStart><autoStartMin>false</autoStartMin></xml>";
+                XmlDocument settings = new XmlDocument();
+                settings.LoadXml(s);
+                settings.Save(filepath);
             }
             else
             {
-                string s2 = "<xml><autoAdmin>" + clientConfiguration.autoAdministrator + "</autoAdmin><language>" + clientConfiguration.language + "</language><warningEnabled>" + clientConfiguration.localWarningEnabled + "</warningEnabled><warningSound>" + clientConfiguration.warningSoundIndex + "</warningSound><warningSnoozeTime>" + clientConfiguration.warningSnoozeTime + "</warningSnoozeTime><alertEnabled>".ToString() + clientConfiguration.localAlertEnabled + "</alertEnabled><alertSound>" + clientConfiguration.alertSoundIndex + "</alertSound><alertSnoozeTime>" + clientConfiguration.alertSnoozeTime + "</alertSnoozeTime><jumpEnabled>".ToString() + clientConfiguration.jumpToFrontEnabled + "</jumpEnabled><maxFlashes>" + clientConfiguration.maxFlashes + "</maxFlashes><maxFlashTime>" + clientConfiguration.flashDisplayTime + "</maxFlashTime>" + "<distanceUnit>" + clientConfiguration.distanceUnitIndex + "</distanceUnit><autoStart>" + clientConfiguration.autoStart + "</autoStart><autoStartMin>" + clientConfiguration.autoStartMin + "</autoStartMin></xml>";
+                string s = "<xml><autoAdmin>" + clientConfiguration.autoAdministrator + "</autoAdmin><language>" + clientConfiguration.language + "</language><warningEnabled>" + clientConfiguration.localWarningEnabled + "</warningEnabled><warningSound>" + clientConfiguration.warningSoundIndex + "</warningSound><warningSnoozeTime>" + clientConfiguration.warningSnoozeTime + "</warningSnoozeTime><alertEnabled>" + clientConfiguration.localAlertEnabled + "</alertEnabled><alertSound>" + clientConfiguration.alertSoundIndex + "</alertSound><alertSnoozeTime>" + clientConfiguration.alertSnoozeTime + "</alertSnoozeTime><jumpEnabled>" + clientConfiguration.jumpToFrontEnabled + "</jumpEnabled><maxFlashes>" + clientConfiguration.maxFlashes + "</maxFlashes><maxFlashTime>" + clientConfiguration.flashDisplayTime + "</maxFlashTime>" + "<distanceUnit>" + clientConfiguration.distanceUnitIndex + "</distanceUnit><autoStart>" + clientConfiguration.autoStart + "</autoStart><autoStartMin>" + clientConfiguration.autoStartMin + "</autoStartMin></xml>";
                 XmlDocument settings = new XmlDocument();
-                settings.LoadXml(s2);
+                settings.LoadXml(s);
                 settings.Save(filepath);
             }
         }
