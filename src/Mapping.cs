@@ -63,18 +63,18 @@ namespace VelvoBex
 
             // Metres per pixel at this zoom. For example, zoom 10 gives 78261.517 / 1024 * 2 ≈
             // 152.86.
-            double tempW = 78261.517 / Math.Pow(2, _zoomLevel) * 2;
-            double tempX = Math.Cos(Math.PI * latitude / 180);
-            double tempY = 1 / tempX; // Supposedly a cheaper calculation
+            double metresPerPixel = 78261.517 / Math.Pow(2, _zoomLevel) * 2;
+            double cosLatitude = Math.Cos(Math.PI * latitude / 180);
+            double latitudeStretch = 1 / cosLatitude; // Supposedly a cheaper calculation
 
-            double tempZ = distantRange / tempW;
+            double halfWidth = distantRange / metresPerPixel;
 
             // Multiplying by 1/cos widens the image toward the poles, and the width grows without
             // bound near ±90.
-            tempZ *= tempY; // Pixels needed to span the range at this latitude
+            halfWidth *= latitudeStretch; // Pixels needed to span the range at this latitude
             // The cast truncates before doubling. For example, 50 km at latitude 0 gives 50000 /
             // 152.86 ≈ 327.1, then 327 * 2 = 654 px; a range of 0 gives 0.
-            _mapWidth = (int)tempZ * 2;
+            _mapWidth = (int)halfWidth * 2;
         }
     }
 }
