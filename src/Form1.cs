@@ -98,7 +98,7 @@ namespace VelvoBex
         bool warningTest;
         bool alertTest;
         bool bLanguageChanged;
-        string serverStateTag;          // language tags now shown in the status strip
+        string serverStateTag;          // language tags shown in the status strip
         string btdStateTag;
         System.Media.SoundPlayer sounder;  // the local warning or alert sound last played
         DebugLogFile ClientDebugFile;
